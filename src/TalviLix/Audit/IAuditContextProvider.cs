@@ -1,0 +1,6 @@
+namespace TalviLix.Audit;
+
+public interface IAuditContextProvider
+{
+    AuditSource Current { get; }
+}

@@ -1,0 +1,18 @@
+using System;
+namespace TalviLix.Models.ContextStartManager;
+public class AssetOrdersHistoryView
+{
+    public int? Id { get; set; }
+
+    public int? UnitId { get; set; }
+
+    public int? OrderId { get; set; }
+
+    public int? OrderStatusId { get; set; }
+
+    public string? SnapShot { get; set; }
+
+    public int? CreatedById { get; set; }
+
+    public DateTime? CreatedDate { get; set; }
+}

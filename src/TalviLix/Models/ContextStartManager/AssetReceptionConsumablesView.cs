@@ -1,0 +1,13 @@
+namespace TalviLix.Models.ContextStartManager;
+public class AssetReceptionConsumablesView
+{
+    public int? Id { get; set; }
+
+    public int? UnitId { get; set; }
+
+    public int? ReceptionId { get; set; }
+
+    public int? ConsumableId { get; set; }
+
+    public int? ReceivedQuantity { get; set; }
+}

@@ -1,0 +1,30 @@
+using System;
+namespace TalviLix.Models.ContextStartManager;
+public class AssetSensorsView
+{
+    public int? Id { get; set; }
+
+    public int? UnitId { get; set; }
+
+    public int? AssetId { get; set; }
+
+    public string Name { get; set; } = null!;
+
+    public string CustomId { get; set; } = null!;
+
+    public string? Description { get; set; }
+
+    public string? ParameterValue { get; set; }
+
+    public DateTime? LastReadingDate { get; set; }
+
+    public string? MinMaintenanceValue { get; set; }
+
+    public string? MaxMaintenanceValue { get; set; }
+
+    public string? MinIncidentValue { get; set; }
+
+    public string? MaxIncidentValue { get; set; }
+
+    public int? DeviceCategoryId { get; set; }
+}

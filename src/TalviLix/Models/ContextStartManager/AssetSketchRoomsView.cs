@@ -1,0 +1,21 @@
+namespace TalviLix.Models.ContextStartManager;
+public class AssetSketchRoomsView
+{
+    public int? Id { get; set; }
+
+    public int? UnitId { get; set; }
+
+    public string? Name { get; set; }
+
+    public string FileName { get; set; } = null!;
+
+    public string Folder { get; set; } = null!;
+
+    public int? UploadedById { get; set; }
+
+    public int? SketchId { get; set; }
+
+    public string? Points { get; set; }
+
+    public string? Tag { get; set; }
+}

@@ -1,0 +1,11 @@
+namespace TalviLix.Models.ContextStartManager;
+public class EcoBaseDeviceTypeTranslationsView
+{
+    public int? Id { get; set; }
+
+    public int? BaseDeviceTypeId { get; set; }
+
+    public int? LanguageId { get; set; }
+
+    public string Name { get; set; } = null!;
+}

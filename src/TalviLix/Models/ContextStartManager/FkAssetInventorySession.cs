@@ -1,0 +1,13 @@
+using System;
+
+namespace TalviLix.Models.ContextStartManager;
+
+public class FkAssetInventorySession
+{
+    public int? Id { get; set; }
+    public int? UnitId { get; set; }
+    public string? Name { get; set; }
+    public int? CreatedBy { get; set; }
+    public DateTime? StartDate { get; set; }
+    public DateTime? EndDate { get; set; }
+}

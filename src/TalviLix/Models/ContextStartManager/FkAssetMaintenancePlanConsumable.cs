@@ -1,0 +1,10 @@
+namespace TalviLix.Models.ContextStartManager;
+
+public class FkAssetMaintenancePlanConsumable
+{
+    public int? Id { get; set; }
+    public int? UnitId { get; set; }
+    public int? MaintenancePlanId { get; set; }
+    public int? ConsumableId { get; set; }
+    public int? MinimumQuantity { get; set; }
+}

@@ -1,0 +1,8 @@
+namespace TalviLix.Models.ContextStartManager;
+
+public class FkAssetPermission
+{
+    public int? Id { get; set; }
+    public string? Name { get; set; }
+    public string? Description { get; set; }
+}

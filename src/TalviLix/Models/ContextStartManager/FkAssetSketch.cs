@@ -1,0 +1,12 @@
+namespace TalviLix.Models.ContextStartManager;
+
+public class FkAssetSketch
+{
+    public int? Id { get; set; }
+    public int? UnitId { get; set; }
+    public string? Name { get; set; }
+    public string? FileName { get; set; }
+    public string? Folder { get; set; }
+    public int? UploadedById { get; set; }
+    public int? BuildingId { get; set; }
+}

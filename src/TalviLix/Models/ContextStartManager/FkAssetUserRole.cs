@@ -1,0 +1,8 @@
+namespace TalviLix.Models.ContextStartManager;
+
+public class FkAssetUserRole
+{
+    public int? Id { get; set; }
+    public int? UserId { get; set; }
+    public int? RoleId { get; set; }
+}

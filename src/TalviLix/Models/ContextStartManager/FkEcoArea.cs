@@ -1,0 +1,8 @@
+namespace TalviLix.Models.ContextStartManager;
+
+public class FkEcoArea
+{
+    public int? Id { get; set; }
+    public int? UnitId { get; set; }
+    public string? Name { get; set; }
+}

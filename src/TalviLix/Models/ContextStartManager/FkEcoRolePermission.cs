@@ -1,0 +1,8 @@
+namespace TalviLix.Models.ContextStartManager;
+
+public class FkEcoRolePermission
+{
+    public int? Id { get; set; }
+    public int? RoleId { get; set; }
+    public int? PermissionId { get; set; }
+}

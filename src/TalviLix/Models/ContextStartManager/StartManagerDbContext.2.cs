@@ -1,0 +1,7 @@
+using Microsoft.EntityFrameworkCore;
+
+namespace TalviLix.Models.ContextStartManager;
+
+public partial class StartManagerDbContext : DbContext
+{
+}

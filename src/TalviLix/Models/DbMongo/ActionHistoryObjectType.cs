@@ -1,0 +1,12 @@
+namespace TalviLix.Models.DbMongo;
+
+public enum ActionHistoryObjectType
+{
+    Default,
+
+    Unit,
+
+    Setting,
+
+    Payer
+}

@@ -1,0 +1,12 @@
+namespace TalviLix.Models.DbMongo;
+
+public enum ActionHistoryType
+{
+    Default,
+
+    Create,
+
+    Modified,
+
+    Deleted
+}

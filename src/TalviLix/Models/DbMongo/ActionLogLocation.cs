@@ -1,0 +1,7 @@
+namespace TalviLix.Models.DbMongo;
+
+public enum ActionLogLocation
+{
+    Default,
+    Payer
+}

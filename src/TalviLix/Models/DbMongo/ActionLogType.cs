@@ -1,0 +1,11 @@
+namespace TalviLix.Models.DbMongo;
+
+public enum ActionLogType
+{
+    Default,
+    Read,
+    Add,
+    Update,
+    Delete,
+    Confirm
+}

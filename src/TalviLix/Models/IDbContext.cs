@@ -1,0 +1,8 @@
+using Microsoft.EntityFrameworkCore;
+
+namespace TalviLix.Models;
+
+public interface IDbContext : IDisposable
+{
+    DbContext Instance { get; }
+}
