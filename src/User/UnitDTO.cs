@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using TalviLix.Models.ContextGeneral;
-using TalviLix.Models.Interfaces;
 
 namespace TalviLix.Models.User
 {

@@ -1,5 +1,6 @@
 using System;
 using Microsoft.EntityFrameworkCore;
+using OpenIddict.EntityFrameworkCore.Models;
 using TalviLix.Models.ContextGeneral;
 
 namespace TalviLix.Models.ContextGeneral;
@@ -142,7 +143,104 @@ public partial class PELVAVIOAuthenticatorMSSQLContext : DbContext, IAuthApplica
     public virtual DbSet<FkAuthCompany> FkAuthCompanies { get; set; }
     public virtual DbSet<FkAuthPerson> FkAuthPersons { get; set; }
 
+    public virtual DbSet<AuthApiKey> AuthApiKeys { get; set; }
+
+    public virtual DbSet<AuthAuditLog> AuthAuditLogs { get; set; }
+
+    public virtual DbSet<AuthClient> AuthClients { get; set; }
+
+    public virtual DbSet<AuthCompanyVatType> AuthCompanyVatTypes { get; set; }
+
+    public virtual DbSet<AuthFcmServiceAccountCredential> AuthFcmServiceAccountCredentials { get; set; }
+
+    public virtual DbSet<AuthLand> AuthLands { get; set; }
+
+    public virtual DbSet<AuthLandOwner> AuthLandOwners { get; set; }
+
+    public virtual DbSet<AuthLandUseCategory> AuthLandUseCategories { get; set; }
+
+    public virtual DbSet<AuthMigrationDevice> AuthMigrationDevices { get; set; }
+
+    public virtual DbSet<AuthMigrationNonce> AuthMigrationNonces { get; set; }
+
+    public virtual DbSet<AuthModuleUrlTag> AuthModuleUrlTags { get; set; }
+
+    public virtual DbSet<AuthNetopiaPayment> AuthNetopiaPayments { get; set; }
+
+    public virtual DbSet<AuthNetopiaPaymentLog> AuthNetopiaPaymentLogs { get; set; }
+
+    public virtual DbSet<AuthNetopiaPaymentPayer> AuthNetopiaPaymentPayers { get; set; }
+
+    public virtual DbSet<AuthPasswordSetupToken> AuthPasswordSetupTokens { get; set; }
+
+    public virtual DbSet<AuthProvisioningKey> AuthProvisioningKeys { get; set; }
+
+    public virtual DbSet<AuthRefreshToken> AuthRefreshTokens { get; set; }
+
+    public virtual DbSet<AuthSecurityEvent> AuthSecurityEvents { get; set; }
+
+    public virtual DbSet<AuthUnitBudgetSource> AuthUnitBudgetSources { get; set; }
+
+    public virtual DbSet<AuthUnitDetail> AuthUnitDetails { get; set; }
+
+    public virtual DbSet<AuthUnitLocality> AuthUnitLocalities { get; set; }
+
+    public virtual DbSet<AuthUnitLocalityZone> AuthUnitLocalityZones { get; set; }
+
+    public virtual DbSet<AuthUnitLogo> AuthUnitLogos { get; set; }
+
+    public virtual DbSet<CommonCapitoleFolosite> CommonCapitoleFolosites { get; set; }
+
+    public virtual DbSet<CommonCompanyType> CommonCompanyTypes { get; set; }
+
+    public virtual DbSet<CommonNomenclatorBugete> CommonNomenclatorBugetes { get; set; }
+
+    public virtual DbSet<CommonNomenclatorCapitole> CommonNomenclatorCapitoles { get; set; }
+
+    public virtual DbSet<CommonNomenclatorCapitoleDetaliiSurse> CommonNomenclatorCapitoleDetaliiSurses { get; set; }
+
+    public virtual DbSet<CommonNomenclatorCapitoleSurse> CommonNomenclatorCapitoleSurses { get; set; }
+
+    public virtual DbSet<CommonNomenclatorCpv> CommonNomenclatorCpvs { get; set; }
+
+    public virtual DbSet<CommonNomenclatorCpvSuplimentar> CommonNomenclatorCpvSuplimentars { get; set; }
+
+    public virtual DbSet<CommonNomenclatorDetalieriCheltuieli> CommonNomenclatorDetalieriCheltuielis { get; set; }
+
+    public virtual DbSet<CommonNomenclatorPlanConturiIp> CommonNomenclatorPlanConturiIps { get; set; }
+
+    public virtual DbSet<CommonNomenclatorSectoareBugetare> CommonNomenclatorSectoareBugetares { get; set; }
+
+    public virtual DbSet<CommonNomenclatorSurseFinantare> CommonNomenclatorSurseFinantares { get; set; }
+
+    public virtual DbSet<CommonSabloaneBuget> CommonSabloaneBugets { get; set; }
+
+    public virtual DbSet<CommonSabloaneBugetFormule> CommonSabloaneBugetFormules { get; set; }
+
+    public virtual DbSet<CommonSabloaneBugetRanduri> CommonSabloaneBugetRanduris { get; set; }
+
+    public virtual DbSet<CommonTipuriNoteContabile> CommonTipuriNoteContabiles { get; set; }
+
+    public virtual DbSet<CommonVatType> CommonVatTypes { get; set; }
+
+    public virtual DbSet<CommonVatexCode> CommonVatexCodes { get; set; }
+
+    public virtual DbSet<OpenIddictEntityFrameworkCoreApplication> OpenIddictApplications { get; set; }
+
+    public virtual DbSet<OpenIddictEntityFrameworkCoreAuthorization> OpenIddictAuthorizations { get; set; }
+
+    public virtual DbSet<OpenIddictEntityFrameworkCoreScope> OpenIddictScopes { get; set; }
+
+    public virtual DbSet<OpenIddictEntityFrameworkCoreToken> OpenIddictTokens { get; set; }
+
     protected override void OnModelCreating(ModelBuilder modelBuilder)
+    {
+        ConfigureModel(modelBuilder);
+        OnModelCreatingPartial(modelBuilder);
+    }
+
+    // The mapping both contexts share; the PostgreSQL context adds its own table names and column types.
+    internal static void ConfigureModel(ModelBuilder modelBuilder)
     {
         modelBuilder.Entity<AuthAddress>(entity =>
         {
@@ -933,13 +1031,13 @@ public partial class PELVAVIOAuthenticatorMSSQLContext : DbContext, IAuthApplica
 
             entity.HasIndex(e => e.UnitId, "UQ__auth.uni__44F5ECB4EC7A9B2C").IsUnique();
 
-            entity.Property(e => e.DevextremeTheme)
+            entity.Property(e => e.DevExtremeTheme)
                 .HasMaxLength(100)
                 .IsUnicode(false);
-            entity.Property(e => e.OptivoiceApiKey)
+            entity.Property(e => e.OptiVoiceApiKey)
                 .HasMaxLength(100)
                 .IsUnicode(false);
-            entity.Property(e => e.SendgridApiKey)
+            entity.Property(e => e.SendGridApiKey)
                 .HasMaxLength(100)
                 .IsUnicode(false);
 
@@ -1150,7 +1248,9 @@ public partial class PELVAVIOAuthenticatorMSSQLContext : DbContext, IAuthApplica
                 .HasColumnName("LOCKGRANTED");
         });
 
-        OnModelCreatingPartial(modelBuilder);
+        modelBuilder.Entity<AuthRazorEmailTemplate>().HasKey(e => new { e.LanguageId, e.Name });
+
+        modelBuilder.UseOpenIddict();
     }
 
     partial void OnModelCreatingPartial(ModelBuilder modelBuilder);

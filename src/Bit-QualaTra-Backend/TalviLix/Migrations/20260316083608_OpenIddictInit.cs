@@ -10,6 +10,10 @@ namespace TalviLix.Migrations;
 [Migration("20260316083608_OpenIddictInit")]
 public partial class OpenIddictInit : Migration
 {
+	protected override void Up(MigrationBuilder migrationBuilder)
+	{
+	}
+
 	protected override void Down(MigrationBuilder migrationBuilder)
 	{
 		migrationBuilder.DropForeignKey(

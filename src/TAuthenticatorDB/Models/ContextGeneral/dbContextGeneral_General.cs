@@ -8,14 +8,9 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Security.Cryptography;
 using System.Text.Json;
-using TalviLix.Models.ContextGeneral.QueryResults;
 using TalviLix.Models.ContextGeneral;
 using TalviLix.Models.User;
-using static TalviLix.Configure.ConfigureObjects;
-using TalviLix.Models.ContextStoreImports;
-using TalviLix.Models.ContextGeneral.EFJsonTranslationModel;
 using System.ComponentModel.DataAnnotations;
-using TalviLix.Models.General;
 using MongoDB.Driver;
 using MongoDB.Driver.Core.Operations;
 
@@ -141,6 +136,7 @@ namespace TalviLix.Models.ContextGeneral
 
         public virtual AuthAddress Address { get; set; }
         public virtual ICollection<AuthBankAccount> AuthBankAccounts { get; set; } = new List<AuthBankAccount>();
+        public virtual ICollection<AuthCompany> AuthCompanies { get; set; } = new List<AuthCompany>();
         public virtual ICollection<AuthUnitDetail> AuthUnitDetails { get; set; } = new List<AuthUnitDetail>();
     }
 

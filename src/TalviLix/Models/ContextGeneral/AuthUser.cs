@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;
+using TalviLix.Audit;
 using TalviLix.Models.User;
 
 namespace TalviLix.Models.ContextGeneral;
 
+[Audited(Mask = new[] { nameof(Password), nameof(Salt), nameof(SecretKey2Fa) })]
 public partial class AuthUser
 {
     public int Id { get; set; }

@@ -11,6 +11,15 @@ namespace TalviLix.Models.ContextGeneral
     {
         public IConfiguration _configuration;
 
+        public PELVAVIOAuthenticatorPGSQLContext()
+        {
+        }
+
+        public PELVAVIOAuthenticatorPGSQLContext(DbContextOptions<PELVAVIOAuthenticatorPGSQLContext> options)
+            : base(options)
+        {
+        }
+
         public virtual DbSet<AuthAddress> AuthAddresses { get; set; } = null!;
         public virtual DbSet<AuthAdministrativeCounty> AuthAdministrativeCounties { get; set; } = null!;
         public virtual DbSet<AuthApiCredential> AuthApiCredentials { get; set; } = null!;
@@ -126,5 +135,47 @@ namespace TalviLix.Models.ContextGeneral
         public virtual DbSet<OpenIddict.EntityFrameworkCore.Models.OpenIddictEntityFrameworkCoreToken> OpenIddictTokens { get; set; } = null!;
 
         public virtual DbSet<UnitsView> UnitsViews { get; set; } = null!;
+
+        public DbContext Instance => this;
+
+        protected override void OnModelCreating(ModelBuilder modelBuilder)
+        {
+            PELVAVIOAuthenticatorMSSQLContext.ConfigureModel(modelBuilder);
+
+            // Table names as the OpenIddictInit migration creates them on PostgreSQL
+            modelBuilder.Entity<AuthBaseModule>().ToTable("auth.baseModules");
+            modelBuilder.Entity<AuthBaseModulesTranslation>().ToTable("auth.baseModulesTranslations");
+            modelBuilder.Entity<AuthClientsOld>().ToTable("auth.clientsOLD");
+            modelBuilder.Entity<AuthCommunDegreeRelationship>().ToTable("auth.commun.degreeRelationship");
+            modelBuilder.Entity<AuthConsumable>().ToTable("auth.consumables");
+            modelBuilder.Entity<AuthDynamicReport>().ToTable("auth.dynamic_report");
+            modelBuilder.Entity<AuthDynamicReportType>().ToTable("auth.dynamic_report_type");
+            modelBuilder.Entity<AuthDynamicReportTypeTranslation>().ToTable("auth.dynamic_report_type_translation");
+            modelBuilder.Entity<AuthFcmServiceAccountCredential>().ToTable("auth.fcmServiceAccountCredentials");
+            modelBuilder.Entity<AuthGroup>().ToTable("auth.groups");
+            modelBuilder.Entity<AuthLoginAttempt>().ToTable("auth.loginAttempts");
+            modelBuilder.Entity<AuthModuleUrlTag>().ToTable("auth.moduleUrlTags");
+            modelBuilder.Entity<AuthNetopiaPayment>().ToTable("auth.NetopiaPayment");
+            modelBuilder.Entity<AuthNetopiaPaymentLog>().ToTable("auth.NetopiaPaymentLog");
+            modelBuilder.Entity<AuthNetopiaPaymentPayer>().ToTable("auth.NetopiaPaymentPayer");
+            modelBuilder.Entity<AuthRazorEmailTemplate>().ToTable("auth.razor_email_templates");
+            modelBuilder.Entity<AuthRefreshToken>().ToTable("auth.refreshTokens");
+            modelBuilder.Entity<AuthStoredJwt>().ToTable("auth.storedJwts");
+            modelBuilder.Entity<AuthUnitExtraOption>().ToTable("auth.unitExtraOptions");
+            modelBuilder.Entity<AuthUserGroup>().ToTable("auth.userGroups");
+            modelBuilder.Entity<Databasechangelog>().ToTable("databasechangelog");
+            modelBuilder.Entity<Databasechangeloglock>().ToTable("databasechangeloglock");
+            modelBuilder.Entity<FkAuthCompany>().ToTable("fk_auth_companies");
+            modelBuilder.Entity<FkAuthModule>().ToTable("fk_auth_modules");
+            modelBuilder.Entity<FkAuthPerson>().ToTable("fk_auth_persons");
+            modelBuilder.Entity<FkAuthUnit>().ToTable("fk_auth_units");
+
+            // PostgreSQL has no datetime type
+            foreach (var property in modelBuilder.Model.GetEntityTypes().SelectMany(e => e.GetProperties())
+                         .Where(p => p.GetColumnType() == "datetime"))
+            {
+                property.SetColumnType("timestamp without time zone");
+            }
+        }
     }
 }

@@ -1,0 +1,6 @@
+namespace TalviLix.Models.ContextGeneral;
+
+public partial class UnitModuleViewInstanceView
+{
+    public int Id { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace TalviLix.Models.User
+{
+    public class UnitLocalityDTO
+    {
+    }
+}
