@@ -5,7 +5,8 @@ namespace MongoStandIn;
 /// <summary>Evaluates MongoDB query filters against BSON documents (the operators the project's queries use).</summary>
 public static class Matcher
 {
-    public static readonly IComparer<BsonValue> Comparer = Comparer<BsonValue>.Create(Compare);
+    /// <summary>BSON's cross-type order (MinKey &lt; null &lt; numbers &lt; strings &lt; ...), numbers compared by value.</summary>
+    public static readonly IComparer<BsonValue> Comparer = Comparer<BsonValue>.Create((a, b) => a.CompareTo(b));
 
     private static readonly Dictionary<string, int> TypeAliases = new()
     {
@@ -16,9 +17,6 @@ public static class Matcher
     };
 
     public static bool Matches(BsonDocument document, BsonDocument filter) => filter.All(e => MatchesElement(document, e));
-
-    /// <summary>BSON's cross-type order (MinKey &lt; null &lt; numbers &lt; strings &lt; ... ), numbers compared by value.</summary>
-    public static int Compare(BsonValue a, BsonValue b) => a.CompareTo(b);
 
     public static bool Equal(BsonValue a, BsonValue b) => a.IsNumeric && b.IsNumeric ? a.CompareTo(b) == 0 : a.Equals(b);
 
@@ -94,7 +92,7 @@ public static class Matcher
 
     // Ordering operators only compare values of the same kind (numbers with numbers, dates with dates, ...).
     private static bool MatchesComparison(List<BsonValue> values, BsonValue value, Func<int, bool> accept) =>
-        Candidates(values).Any(v => (v.IsNumeric && value.IsNumeric || v.BsonType == value.BsonType) && accept(Compare(v, value)));
+        Candidates(values).Any(v => (v.IsNumeric && value.IsNumeric || v.BsonType == value.BsonType) && accept(v.CompareTo(value)));
 
     private static bool MatchesRegex(List<BsonValue> values, BsonRegularExpression regex)
     {

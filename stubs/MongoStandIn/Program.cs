@@ -36,16 +36,10 @@ public static class Program
 }
 
 /// <summary>A command failure, sent back as { ok: 0, errmsg, code, codeName } like the real server does.</summary>
-public sealed class CommandException : Exception
+public sealed class CommandException(int code, string codeName, string message) : Exception(message)
 {
-    public CommandException(int code, string codeName, string message) : base(message)
-    {
-        Code = code;
-        CodeName = codeName;
-    }
-
-    public int Code { get; }
-    public string CodeName { get; }
+    public int Code { get; } = code;
+    public string CodeName { get; } = codeName;
 
     public static CommandException BadValue(string message) => new(2, "BadValue", message);
 }
@@ -63,10 +57,8 @@ public sealed class Server
         public readonly List<BsonDocument> Indexes = new() { IndexSpec(new BsonDocument("_id", 1), "_id_") };
     }
 
-    private sealed class Cursor
+    private sealed record Cursor(string Ns, List<BsonDocument> Documents)
     {
-        public string Ns;
-        public List<BsonDocument> Documents;
         public int Position;
     }
 
@@ -120,24 +112,20 @@ public sealed class Server
         while (pos < end)
         {
             byte kind = body[pos++];
-            int size = BinaryPrimitives.ReadInt32LittleEndian(body.AsSpan(pos));
+            int size = Int32At(body, pos);
             if (kind == 0)
             {
                 command = ReadDocument(body, pos, size);
-                pos += size;
             }
             else if (kind == 1)
             {
-                int sectionEnd = pos + size;
-                pos += 4;
-                int nul = Array.IndexOf(body, (byte)0, pos);
-                string name = Encoding.UTF8.GetString(body, pos, nul - pos);
+                int nul = Array.IndexOf(body, (byte)0, pos + 4);
                 var documents = new BsonArray();
-                for (pos = nul + 1; pos < sectionEnd; pos += BinaryPrimitives.ReadInt32LittleEndian(body.AsSpan(pos)))
-                    documents.Add(ReadDocument(body, pos, BinaryPrimitives.ReadInt32LittleEndian(body.AsSpan(pos))));
-                sequences.Add((name, documents));
+                for (int at = nul + 1; at < pos + size; at += Int32At(body, at)) documents.Add(ReadDocument(body, at, Int32At(body, at)));
+                sequences.Add((Encoding.UTF8.GetString(body, pos + 4, nul - pos - 4), documents));
             }
             else throw new InvalidDataException($"unknown OP_MSG section kind {kind}");
+            pos += size;
         }
         if (command == null) throw new InvalidDataException("OP_MSG without a body section");
         foreach (var (name, documents) in sequences) command[name] = documents;
@@ -157,7 +145,7 @@ public sealed class Server
         int nul = Array.IndexOf(body, (byte)0, 4);
         string fullName = Encoding.UTF8.GetString(body, 4, nul - 4);
         int pos = nul + 1 + 8;
-        BsonDocument query = ReadDocument(body, pos, BinaryPrimitives.ReadInt32LittleEndian(body.AsSpan(pos)));
+        BsonDocument query = ReadDocument(body, pos, Int32At(body, pos));
         if (query.TryGetValue("$query", out BsonValue wrapped)) query = wrapped.AsBsonDocument;
         BsonDocument response = fullName.EndsWith(".$cmd")
             ? Execute(query, fullName[..fullName.IndexOf('.')], connectionId)
@@ -178,6 +166,8 @@ public sealed class Server
         BinaryPrimitives.WriteInt32LittleEndian(message.AsSpan(12), opCode);
     }
 
+    private static int Int32At(byte[] buffer, int offset) => BinaryPrimitives.ReadInt32LittleEndian(buffer.AsSpan(offset));
+
     private static BsonDocument ReadDocument(byte[] buffer, int offset, int size) =>
         BsonSerializer.Deserialize<BsonDocument>(new MemoryStream(buffer, offset, size, writable: false));
 
@@ -195,12 +185,7 @@ public sealed class Server
                 return name switch
                 {
                     "hello" or "isMaster" or "ismaster" => Hello(command, name, connectionId),
-                    "buildInfo" or "buildinfo" => new BsonDocument
-                    {
-                        { "version", "7.0.0" }, { "versionArray", new BsonArray { 7, 0, 0, 0 } }, { "bits", 64 },
-                        { "maxBsonObjectSize", MaxBsonObjectSize }, { "ok", 1.0 },
-                    },
-                    "ping" or "endSessions" or "getLastError" or "getlasterror" => new BsonDocument("ok", 1.0),
+                    "ping" or "buildInfo" or "buildinfo" or "endSessions" or "getLastError" or "getlasterror" => new BsonDocument("ok", 1.0),
                     "listCollections" => ListCollections(command, db),
                     "create" => Create(command, db),
                     "drop" => Drop(command, db),
@@ -255,7 +240,7 @@ public sealed class Server
                 info.Add("options", new BsonDocument()).Add("info", new BsonDocument("readOnly", false)).Add("idIndex", collection.Indexes[0]);
             if (Matcher.Matches(info, filter)) infos.Add(info);
         }
-        return CursorReply(db + ".$cmd.listCollections", infos, BatchSize(command.GetValue("cursor", new BsonDocument()).AsBsonDocument));
+        return CursorReply(db + ".$cmd.listCollections", infos, CursorBatchSize(command));
     }
 
     private BsonDocument Create(BsonDocument command, string db)
@@ -303,7 +288,7 @@ public sealed class Server
         string ns = Namespace(command, db);
         if (!collections.TryGetValue(ns, out Collection collection))
             throw new CommandException(26, "NamespaceNotFound", $"ns does not exist: {ns}");
-        return CursorReply(ns, collection.Indexes.ToList(), BatchSize(command.GetValue("cursor", new BsonDocument()).AsBsonDocument));
+        return CursorReply(ns, collection.Indexes.ToList(), CursorBatchSize(command));
     }
 
     private BsonDocument Insert(BsonDocument command, string db)
@@ -321,11 +306,8 @@ public sealed class Server
             BsonValue id = document["_id"];
             if (collection.Documents.Any(existing => Matcher.Equal(existing["_id"], id)))
             {
-                writeErrors.Add(new BsonDocument
-                {
-                    { "index", i }, { "code", 11000 },
-                    { "errmsg", $"E11000 duplicate key error collection: {ns} index: _id_ dup key: {{ _id: {id} }}" },
-                });
+                string message = $"E11000 duplicate key error collection: {ns} index: _id_ dup key: {{ _id: {id} }}";
+                writeErrors.Add(new BsonDocument { { "index", i }, { "code", 11000 }, { "errmsg", message } });
                 if (ordered) break;
                 continue;
             }
@@ -340,10 +322,9 @@ public sealed class Server
     private BsonDocument Delete(BsonDocument command, string db)
     {
         int deleted = 0;
-        collections.TryGetValue(Namespace(command, db), out Collection collection);
+        if (!collections.TryGetValue(Namespace(command, db), out Collection collection)) return new BsonDocument { { "n", 0 }, { "ok", 1.0 } };
         foreach (BsonDocument spec in command["deletes"].AsBsonArray.Cast<BsonDocument>())
         {
-            if (collection == null) break;
             var doomed = collection.Documents.Where(d => Matcher.Matches(d, spec["q"].AsBsonDocument));
             if (spec.GetValue("limit", 0).ToInt32() == 1) doomed = doomed.Take(1);
             var removed = new HashSet<BsonDocument>(doomed, ReferenceEqualityComparer.Instance);
@@ -356,13 +337,8 @@ public sealed class Server
     {
         if (command.Contains("projection")) throw CommandException.BadValue("MongoStandIn does not support projections");
         string ns = Namespace(command, db);
-        IEnumerable<BsonDocument> documents = Query(ns, FilterOf(command, "filter"));
-        if (command.TryGetValue("sort", out BsonValue sort)) documents = Sort(documents, sort.AsBsonDocument);
-        documents = documents.Skip(command.GetValue("skip", 0).ToInt32());
-        int limit = command.GetValue("limit", 0).ToInt32();
-        if (limit != 0) documents = documents.Take(Math.Abs(limit));
-        bool singleBatch = limit < 0 || command.GetValue("singleBatch", false).ToBoolean();
-        return CursorReply(ns, documents.ToList(), BatchSize(command), singleBatch);
+        bool singleBatch = command.GetValue("limit", 0).ToInt32() < 0 || command.GetValue("singleBatch", false).ToBoolean();
+        return CursorReply(ns, Window(Query(ns, FilterOf(command, "filter")), command), BatchSize(command), singleBatch);
     }
 
     private BsonDocument GetMore(BsonDocument command)
@@ -386,25 +362,12 @@ public sealed class Server
 
     private BsonDocument KillCursors(BsonDocument command)
     {
-        var killed = new BsonArray();
-        var notFound = new BsonArray();
-        foreach (BsonValue id in command["cursors"].AsBsonArray)
-            (cursors.Remove(id.ToInt64()) ? killed : notFound).Add(id);
-        return new BsonDocument
-        {
-            { "cursorsKilled", killed }, { "cursorsNotFound", notFound }, { "cursorsAlive", new BsonArray() },
-            { "cursorsUnknown", new BsonArray() }, { "ok", 1.0 },
-        };
+        var killed = command["cursors"].AsBsonArray.Where(id => cursors.Remove(id.ToInt64()));
+        return new BsonDocument { { "cursorsKilled", new BsonArray(killed) }, { "ok", 1.0 } };
     }
 
-    private BsonDocument Count(BsonDocument command, string db)
-    {
-        IEnumerable<BsonDocument> documents = Query(Namespace(command, db), FilterOf(command, "query"));
-        documents = documents.Skip(command.GetValue("skip", 0).ToInt32());
-        int limit = command.GetValue("limit", 0).ToInt32();
-        if (limit != 0) documents = documents.Take(Math.Abs(limit));
-        return new BsonDocument { { "n", documents.Count() }, { "ok", 1.0 } };
-    }
+    private BsonDocument Count(BsonDocument command, string db) =>
+        new() { { "n", Window(Query(Namespace(command, db), FilterOf(command, "query")), command).Count }, { "ok", 1.0 } };
 
     // Only the stages CountDocuments and simple queries use: $match, $sort, $skip, $limit, $count,
     // and $group with a constant _id and { $sum: <number> } accumulators.
@@ -418,7 +381,7 @@ public sealed class Server
             documents = op.Name switch
             {
                 "$match" => documents.Where(d => Matcher.Matches(d, op.Value.AsBsonDocument)).ToList(),
-                "$sort" => Sort(documents, op.Value.AsBsonDocument).ToList(),
+                "$sort" => Sort(documents, op.Value.AsBsonDocument),
                 "$skip" => documents.Skip(op.Value.ToInt32()).ToList(),
                 "$limit" => documents.Take(op.Value.ToInt32()).ToList(),
                 "$count" => documents.Count == 0 ? new() : new() { new BsonDocument(op.Value.AsString, documents.Count) },
@@ -426,7 +389,7 @@ public sealed class Server
                 _ => throw new CommandException(40324, "Location40324", $"Unrecognized pipeline stage name: '{op.Name}'"),
             };
         }
-        return CursorReply(ns, documents, BatchSize(command.GetValue("cursor", new BsonDocument()).AsBsonDocument));
+        return CursorReply(ns, documents, CursorBatchSize(command));
     }
 
     private static List<BsonDocument> Group(List<BsonDocument> documents, BsonDocument spec)
@@ -458,22 +421,25 @@ public sealed class Server
             ? collection.Documents.Where(d => Matcher.Matches(d, filter)).ToList()
             : new List<BsonDocument>();
 
-    private static IEnumerable<BsonDocument> Sort(IEnumerable<BsonDocument> documents, BsonDocument sort)
+    // Applies a command's sort, skip and limit (a negative limit asks for a single batch of that size).
+    private static List<BsonDocument> Window(List<BsonDocument> documents, BsonDocument command)
     {
-        IOrderedEnumerable<BsonDocument> ordered = null;
+        IEnumerable<BsonDocument> result = command.TryGetValue("sort", out BsonValue sort) ? Sort(documents, sort.AsBsonDocument) : documents;
+        result = result.Skip(command.GetValue("skip", 0).ToInt32());
+        int limit = Math.Abs(command.GetValue("limit", 0).ToInt32());
+        return (limit == 0 ? result : result.Take(limit)).ToList();
+    }
+
+    private static List<BsonDocument> Sort(List<BsonDocument> documents, BsonDocument sort)
+    {
+        IOrderedEnumerable<BsonDocument> ordered = documents.OrderBy(_ => 0);
         foreach (BsonElement key in sort)
         {
             bool descending = key.Value.ToInt32() < 0;
             Func<BsonDocument, BsonValue> selector = d => Matcher.SortKey(d, key.Name, descending);
-            ordered = (ordered, descending) switch
-            {
-                (null, false) => documents.OrderBy(selector, Matcher.Comparer),
-                (null, true) => documents.OrderByDescending(selector, Matcher.Comparer),
-                (_, false) => ordered.ThenBy(selector, Matcher.Comparer),
-                (_, true) => ordered.ThenByDescending(selector, Matcher.Comparer),
-            };
+            ordered = descending ? ordered.ThenByDescending(selector, Matcher.Comparer) : ordered.ThenBy(selector, Matcher.Comparer);
         }
-        return ordered ?? documents;
+        return ordered.ToList();
     }
 
     // Sends the first batch; the rest stays in a server-side cursor that getMore drains.
@@ -484,7 +450,7 @@ public sealed class Server
         if (count < documents.Count && !singleBatch)
         {
             id = ++lastCursorId;
-            cursors[id] = new Cursor { Ns = ns, Documents = documents, Position = count };
+            cursors[id] = new Cursor(ns, documents) { Position = count };
         }
         return new BsonDocument
         {
@@ -494,6 +460,8 @@ public sealed class Server
     }
 
     private static int BatchSize(BsonDocument options) => options.GetValue("batchSize", DefaultBatchSize).ToInt32();
+
+    private static int CursorBatchSize(BsonDocument command) => BatchSize(command.GetValue("cursor", new BsonDocument()).AsBsonDocument);
 
     private static BsonDocument FilterOf(BsonDocument command, string field) =>
         command.TryGetValue(field, out BsonValue filter) && !filter.IsBsonNull ? filter.AsBsonDocument : new BsonDocument();

@@ -1250,6 +1250,31 @@ public partial class PELVAVIOAuthenticatorMSSQLContext : DbContext, IAuthApplica
 
         modelBuilder.Entity<AuthRazorEmailTemplate>().HasKey(e => new { e.LanguageId, e.Name });
 
+        modelBuilder.Entity<AuthNetopiaPaymentLog>()
+            .HasOne(d => d.IdNetopiaPaymentNavigation).WithMany(p => p.AuthNetopiaPaymentLogs)
+            .HasForeignKey(d => d.IdNetopiaPayment);
+
+        modelBuilder.Entity<AuthNetopiaPaymentPayer>(entity =>
+        {
+            entity.HasOne(d => d.IdNetopiaPaymentNavigation).WithMany(p => p.AuthNetopiaPaymentPayers)
+                .HasForeignKey(d => d.IdNetopiaPayment);
+
+            entity.HasOne(d => d.IdPersonNavigation).WithMany()
+                .HasForeignKey(d => d.IdPerson);
+        });
+
+        modelBuilder.Entity<AuthReportReportPermission>(entity =>
+        {
+            entity.HasOne(d => d.IdPermisionNomNavigation).WithMany(p => p.AuthReportReportPermissions)
+                .HasForeignKey(d => d.IdPermisionNom);
+
+            entity.HasOne(d => d.IdReportModuleNavigation).WithMany(p => p.AuthReportReportPermissions)
+                .HasForeignKey(d => d.IdReportModule);
+
+            entity.HasOne(d => d.IdReportUserNavigation).WithMany(p => p.AuthReportReportPermissions)
+                .HasForeignKey(d => d.IdReportUser);
+        });
+
         modelBuilder.UseOpenIddict();
     }
 

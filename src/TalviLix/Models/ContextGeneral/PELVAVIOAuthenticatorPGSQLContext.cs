@@ -160,6 +160,8 @@ namespace TalviLix.Models.ContextGeneral
             modelBuilder.Entity<AuthNetopiaPaymentPayer>().ToTable("auth.NetopiaPaymentPayer");
             modelBuilder.Entity<AuthRazorEmailTemplate>().ToTable("auth.razor_email_templates");
             modelBuilder.Entity<AuthRefreshToken>().ToTable("auth.refreshTokens");
+            modelBuilder.Entity<AuthReportReportPermission>().ToTable("auth.report.ReportPermissions");
+            modelBuilder.Entity<AuthReportReportPermissionsNomenclature>().ToTable("auth.report.ReportPermissionsNomenclature");
             modelBuilder.Entity<AuthStoredJwt>().ToTable("auth.storedJwts");
             modelBuilder.Entity<AuthUnitExtraOption>().ToTable("auth.unitExtraOptions");
             modelBuilder.Entity<AuthUserGroup>().ToTable("auth.userGroups");
