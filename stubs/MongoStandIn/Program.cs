@@ -177,7 +177,6 @@ public sealed class Server
     private BsonDocument Execute(BsonDocument command, string db, int connectionId)
     {
         string name = command.ElementCount > 0 ? command.GetElement(0).Name : "";
-        if (Environment.GetEnvironmentVariable("SCRATCHLOG") == "1") Console.Error.WriteLine($"[conn {connectionId}] {command.ToJson()}"); // SCRATCH
         try
         {
             lock (gate)
@@ -207,9 +206,9 @@ public sealed class Server
         {
             return Error(e);
         }
-        catch (Exception e) when (e is InvalidCastException or KeyNotFoundException or FormatException or ArgumentException)
+        catch (Exception e) when (e is not OutOfMemoryException)
         {
-            return Error(new CommandException(14, "TypeMismatch", $"malformed '{name}' command: {e.Message}"));
+            return Error(new CommandException(1, "InternalError", $"MongoStandIn could not run '{name}': {e.Message}"));
         }
     }
 
@@ -432,7 +431,7 @@ public sealed class Server
 
     private static List<BsonDocument> Sort(List<BsonDocument> documents, BsonDocument sort)
     {
-        IOrderedEnumerable<BsonDocument> ordered = documents.OrderBy(_ => 0);
+        IOrderedEnumerable<BsonDocument> ordered = documents.OrderBy(_ => 0); // stable; the sort keys follow in order
         foreach (BsonElement key in sort)
         {
             bool descending = key.Value.ToInt32() < 0;

@@ -1,5 +1,6 @@
 using TalviLix.Models.ContextGeneral;
 using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Metadata;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -105,12 +106,31 @@ namespace TalviLix.Models
 
                 InsertDynamicReportTypes(db, ret);
                 InsertRazorTemplates(db, ret);
+                AdvanceIdentities(db);
             }
             catch (Exception)
             {
             }
 
             return ret;
+        }
+
+        // PostgreSQL identity columns don't advance on the explicit ids above: move them past the seeded rows.
+        private static void AdvanceIdentities(IAuthApplicationDbContext db)
+        {
+            if (!db.Instance.Database.IsNpgsql())
+            {
+                return;
+            }
+            foreach (var entity in db.Instance.ChangeTracker.Entries().Select(e => e.Metadata).Distinct())
+            {
+                var key = entity.FindPrimaryKey()?.Properties;
+                if (key?.Count == 1 && key[0].ValueGenerated == ValueGenerated.OnAdd)
+                {
+                    string table = entity.GetTableName(), column = key[0].GetColumnName();
+                    db.Instance.Database.ExecuteSqlRaw("SELECT setval(pg_get_serial_sequence('\"" + table + "\"', '" + column + "'), (SELECT MAX(\"" + column + "\") FROM \"" + table + "\"))");
+                }
+            }
         }
 
         private static void InsertRazorTemplates(IAuthApplicationDbContext dbContext, List<string> ret)
