@@ -230,7 +230,7 @@ public sealed class AuditSaveChangesInterceptor : SaveChangesInterceptor
                         }
                         var old = original[property];
                         var current = entry.CurrentValues[property];
-                        if (!Equals(old, current))
+                        if (!property.GetValueComparer().Equals(old, current))
                         {
                             changedOld[property.Name] = Mask(attribute, property.Name, old);
                             changedNew[property.Name] = Mask(attribute, property.Name, current);
