@@ -51,7 +51,7 @@ namespace TalviLix.Models.DbMongo
             {
                 Instance.CreateCollection(historyCollectionName);
             }
-            CreateIndexAsync();
+            CreateIndexAsync().Wait();
         }
 
         private static string ResolveSetting(Microsoft.Extensions.Configuration.IConfiguration configuration, Microsoft.Extensions.Configuration.IConfigurationSection appSettings, string key)
@@ -96,7 +96,7 @@ namespace TalviLix.Models.DbMongo
             history.Date = DateTime.Now;
             if (history.OldObject != null) { history.OldObject = JsonConvert.SerializeObject(history.OldObject); }
             if (history.NewObject != null) { history.NewObject = JsonConvert.SerializeObject(history.NewObject); }
-            connection.InsertOneAsync(history);
+            connection.InsertOne(history);
             return history.Id;
         }
 

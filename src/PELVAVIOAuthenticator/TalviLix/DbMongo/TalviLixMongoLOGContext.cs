@@ -49,7 +49,7 @@ public class TalviLixMongoLOGContext
             Instance.CreateCollection(logCollectionName);
         }
 
-        CreateIndexAsync();
+        CreateIndexAsync().Wait();
     }
 
     private static string? ResolveSetting(IConfiguration configuration, IConfigurationSection appSettings, string key)
@@ -115,14 +115,14 @@ public class TalviLixMongoLOGContext
 
 
         var filter = Builders<LogObject>.Filter.And(
-                Builders<LogObject>.Filter.Or(Builders<LogObject>.Filter.In(x => (x.Properties ?? new PropertiesLog()).ObjectId, f.ObjectIds), eq0),
+                Builders<LogObject>.Filter.Or(Builders<LogObject>.Filter.In(x => x.Properties.ObjectId, f.ObjectIds), eq0),
                 Builders<LogObject>.Filter.Or(Builders<LogObject>.Filter.In(x => x.Level, f.Lavels), eq1),
-                Builders<LogObject>.Filter.Or(Builders<LogObject>.Filter.In(x => (x.Properties ?? new PropertiesLog()).UserId, f.UserIds), eq2),
-                Builders<LogObject>.Filter.Or(Builders<LogObject>.Filter.In(x => (x.Properties ?? new PropertiesLog()).ActionLogLocation, f.ActionLogLocations.Select(x => x.ToString())), eq3),
-                Builders<LogObject>.Filter.Or(Builders<LogObject>.Filter.In(x => (x.Properties ?? new PropertiesLog()).ActionLogType, f.ActionLogTypes.Select(x => x.ToString())), eq4),
-                Builders<LogObject>.Filter.Or(Builders<LogObject>.Filter.In(x => (x.Properties ?? new PropertiesLog()).CurrentPath, f.CurrentPaths), eq5),
-                Builders<LogObject>.Filter.Or(Builders<LogObject>.Filter.In(x => (x.Properties ?? new PropertiesLog()).PayerId, f.PayerIds), eq6),
-                Builders<LogObject>.Filter.Or(Builders<LogObject>.Filter.Regex("PeyerName", new BsonRegularExpression(".*" + f.PeyerName + ".*")), eq7),
+                Builders<LogObject>.Filter.Or(Builders<LogObject>.Filter.In(x => x.Properties.UserId, f.UserIds), eq2),
+                Builders<LogObject>.Filter.Or(Builders<LogObject>.Filter.In(x => x.Properties.ActionLogLocation, f.ActionLogLocations.Select(x => x.ToString())), eq3),
+                Builders<LogObject>.Filter.Or(Builders<LogObject>.Filter.In(x => x.Properties.ActionLogType, f.ActionLogTypes.Select(x => x.ToString())), eq4),
+                Builders<LogObject>.Filter.Or(Builders<LogObject>.Filter.In(x => x.Properties.CurrentPath, f.CurrentPaths), eq5),
+                Builders<LogObject>.Filter.Or(Builders<LogObject>.Filter.In(x => x.Properties.PayerId, f.PayerIds), eq6),
+                Builders<LogObject>.Filter.Or(Builders<LogObject>.Filter.Regex("Properties.PayerName", new BsonRegularExpression(".*" + f.PeyerName + ".*")), eq7),
                 Builders<LogObject>.Filter.Or(Builders<LogObject>.Filter.Regex("Message", new BsonRegularExpression(".*" + f.Message + ".*")), eq8),
                 Builders<LogObject>.Filter.Gte(x => x.Date, f.StartDate),
                 Builders<LogObject>.Filter.Lt(x => x.Date, f.StopDate)
