@@ -2,7 +2,6 @@
 // audit trail, default data, a login, an audited write and a history entry in MongoDB.
 // Usage: dotnet run --project example -- [PostgreSQL connection string] [MongoDB connection string]
 using Microsoft.EntityFrameworkCore;
-using Microsoft.EntityFrameworkCore.Diagnostics;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using TalviLix.Audit;
@@ -21,7 +20,6 @@ Directory.SetCurrentDirectory(AppContext.BaseDirectory);
 var options = new DbContextOptionsBuilder<PELVAVIOAuthenticatorPGSQLContext>()
     .UseNpgsql(postgres)
     .AddInterceptors(new AuditSaveChangesInterceptor(new ServiceCollection().BuildServiceProvider()))
-    .ConfigureWarnings(w => w.Ignore(RelationalEventId.PendingModelChangesWarning))
     .Options;
 using var db = new PELVAVIOAuthenticatorPGSQLContext(options);
 db.Database.EnsureDeleted();

@@ -15,7 +15,6 @@ public static class Pg
         new(new DbContextOptionsBuilder<PELVAVIOAuthenticatorPGSQLContext>()
             .UseNpgsql(ConnectionString(database))
             .AddInterceptors(interceptors)
-            .ConfigureWarnings(w => w.Ignore(RelationalEventId.PendingModelChangesWarning))
             .Options);
 
     // A new, empty database with the context's schema.

@@ -90,6 +90,11 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("PK_auth.dynamic_report_type", x => x.Id);
+				table.ForeignKey(
+					name: "FK_auth.dynamic_report_type_auth.dynamic_report_type_ParentId",
+					column: x => x.ParentId,
+					principalTable: "auth.dynamic_report_type",
+					principalColumn: "Id");
 			});
 
 		migrationBuilder.CreateTable(
@@ -396,6 +401,16 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("PK_auth.baseModulesTranslations", x => x.Id);
+				table.ForeignKey(
+					name: "FK_auth.baseModulesTranslations_auth.baseModules_BaseModuleId",
+					column: x => x.BaseModuleId,
+					principalTable: "auth.baseModules",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "FK_auth.baseModulesTranslations_auth.languages_LanguageId",
+					column: x => x.LanguageId,
+					principalTable: "auth.languages",
+					principalColumn: "Id");
 			});
 
 		migrationBuilder.CreateTable(
@@ -411,6 +426,18 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("PK_auth.dynamic_report_type_translation", x => x.Id);
+				table.ForeignKey(
+					name: "FK_auth.dynamic_report_type_translation_auth.dynamic_report_ty~",
+					column: x => x.DynamicReportTypeId,
+					principalTable: "auth.dynamic_report_type",
+					principalColumn: "Id",
+					onDelete: ReferentialAction.Cascade);
+				table.ForeignKey(
+					name: "FK_auth.dynamic_report_type_translation_auth.languages_Languag~",
+					column: x => x.LanguageId,
+					principalTable: "auth.languages",
+					principalColumn: "Id",
+					onDelete: ReferentialAction.Cascade);
 			});
 
 		migrationBuilder.CreateTable(
@@ -425,6 +452,12 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("PK_auth.razor_email_templates", x => new { x.LanguageId, x.Name });
+				table.ForeignKey(
+					name: "FK_auth.razor_email_templates_auth.languages_LanguageId",
+					column: x => x.LanguageId,
+					principalTable: "auth.languages",
+					principalColumn: "Id",
+					onDelete: ReferentialAction.Cascade);
 			});
 
 		migrationBuilder.CreateTable(
@@ -446,6 +479,11 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("PK_auth.NetopiaPaymentLog", x => x.Id);
+				table.ForeignKey(
+					name: "FK_auth.NetopiaPaymentLog_auth.NetopiaPayment_IdNetopiaPayment",
+					column: x => x.IdNetopiaPayment,
+					principalTable: "auth.NetopiaPayment",
+					principalColumn: "Id");
 			});
 
 		migrationBuilder.CreateTable(
@@ -467,6 +505,11 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("auth.papers_pkey", x => x.Id);
+				table.ForeignKey(
+					name: "auth.Papers_TypeId_fkey",
+					column: x => x.TypeId,
+					principalTable: "auth.paper_types",
+					principalColumn: "Id");
 			});
 
 		migrationBuilder.CreateTable(
@@ -481,6 +524,18 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("auth_role_permissions_pkey", x => x.Id);
+				table.ForeignKey(
+					name: "fk_auth_role_permissions_permissions",
+					column: x => x.PermissionId,
+					principalTable: "auth.permissions",
+					principalColumn: "Id",
+					onDelete: ReferentialAction.Cascade);
+				table.ForeignKey(
+					name: "fk_auth_role_permissions_roles",
+					column: x => x.RoleId,
+					principalTable: "auth.roles",
+					principalColumn: "Id",
+					onDelete: ReferentialAction.Cascade);
 			});
 
 		migrationBuilder.CreateTable(
@@ -494,6 +549,12 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("PK_AUTH.USERROLE", x => x.Id);
+				table.ForeignKey(
+					name: "fk_auth_user_role_roles",
+					column: x => x.RoleId,
+					principalTable: "auth.roles",
+					principalColumn: "Id",
+					onDelete: ReferentialAction.Cascade);
 			});
 
 		migrationBuilder.CreateTable(
@@ -513,6 +574,11 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("PK_OpenIddictAuthorizations", x => x.Id);
+				table.ForeignKey(
+					name: "FK_OpenIddictAuthorizations_OpenIddictApplications_Application~",
+					column: x => x.ApplicationId,
+					principalTable: "OpenIddictApplications",
+					principalColumn: "Id");
 			});
 
 		migrationBuilder.CreateTable(
@@ -536,6 +602,16 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("PK_OpenIddictTokens", x => x.Id);
+				table.ForeignKey(
+					name: "FK_OpenIddictTokens_OpenIddictApplications_ApplicationId",
+					column: x => x.ApplicationId,
+					principalTable: "OpenIddictApplications",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "FK_OpenIddictTokens_OpenIddictAuthorizations_AuthorizationId",
+					column: x => x.AuthorizationId,
+					principalTable: "OpenIddictAuthorizations",
+					principalColumn: "Id");
 			});
 
 		migrationBuilder.CreateTable(
@@ -585,46 +661,11 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("auth.banks_pkey1", x => x.Id);
-			});
-
-		migrationBuilder.CreateTable(
-			name: "auth.administrativeCounties",
-			columns: table => new
-			{
-				Id = table.Column<int>(type: "integer", nullable: false)
-					.Annotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityByDefaultColumn),
-				UnitId = table.Column<int>(type: "integer", nullable: true),
-				CountyCode = table.Column<int>(type: "integer", nullable: true),
-				County = table.Column<string>(type: "character varying(200)", unicode: false, maxLength: 200, nullable: true),
-				Settlement = table.Column<string>(type: "character varying(200)", unicode: false, maxLength: 200, nullable: true),
-				SettlementCode = table.Column<int>(type: "integer", nullable: true)
-			},
-			constraints: table =>
-			{
-				table.PrimaryKey("auth.administrativeCounties_pkey", x => x.Id);
-			});
-
-		migrationBuilder.CreateTable(
-			name: "auth.apiCredentials",
-			columns: table => new
-			{
-				Id = table.Column<int>(type: "integer", nullable: false),
-				UnitId = table.Column<int>(type: "integer", nullable: false),
-				URLApi = table.Column<string>(type: "character varying(200)", unicode: false, maxLength: 200, nullable: true),
-				ClientId = table.Column<string>(type: "character varying(200)", unicode: false, maxLength: 200, nullable: true),
-				ClientPassword = table.Column<string>(type: "character varying(200)", unicode: false, maxLength: 200, nullable: true),
-				JsonSettings = table.Column<string>(type: "character varying(1000)", unicode: false, maxLength: 1000, nullable: true),
-				ApiTypeId = table.Column<int>(type: "integer", nullable: false),
-				LoginRequestTemplate = table.Column<string>(type: "text", nullable: true),
-				LoginResponseTemplate = table.Column<string>(type: "text", nullable: true),
-				Urllogin = table.Column<string>(type: "text", nullable: true),
-				ApiKey = table.Column<string>(type: "text", nullable: true),
-				IsEnabled = table.Column<bool>(type: "boolean", nullable: false),
-				BaseModuleId = table.Column<int>(type: "integer", nullable: true)
-			},
-			constraints: table =>
-			{
-				table.PrimaryKey("PK_AUTH.APICREDENTIALS", x => x.Id);
+				table.ForeignKey(
+					name: "auth.banks_AddressId_fkey",
+					column: x => x.AddressId,
+					principalTable: "auth.addresses",
+					principalColumn: "Id");
 			});
 
 		migrationBuilder.CreateTable(
@@ -650,67 +691,11 @@ public partial class OpenIddictInit : Migration
 					column: x => x.BankId,
 					principalTable: "auth.banks",
 					principalColumn: "Id");
-			});
-
-		migrationBuilder.CreateTable(
-			name: "auth.changePasswordPendingRequests",
-			columns: table => new
-			{
-				Id = table.Column<int>(type: "integer", nullable: false)
-					.Annotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityByDefaultColumn),
-				UserId = table.Column<int>(type: "integer", nullable: false),
-				Key = table.Column<string>(type: "character varying(50)", unicode: false, maxLength: 50, nullable: true),
-				Code = table.Column<string>(type: "character varying(10)", unicode: false, maxLength: 10, nullable: true),
-				RequestDateTime = table.Column<DateTime>(type: "timestamp without time zone", nullable: false),
-				Attempts = table.Column<int>(type: "integer", nullable: false)
-			},
-			constraints: table =>
-			{
-				table.PrimaryKey("auth.changePasswordPendingRequests_pkey", x => x.Id);
-			});
-
-		migrationBuilder.CreateTable(
-			name: "auth.clientsOLD",
-			columns: table => new
-			{
-				Id = table.Column<int>(type: "integer", nullable: false)
-					.Annotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityByDefaultColumn),
-				Name = table.Column<string>(type: "character varying(500)", unicode: false, maxLength: 500, nullable: true),
-				Description = table.Column<string>(type: "character varying(1500)", unicode: false, maxLength: 1500, nullable: true),
-				PaymentDays = table.Column<int>(type: "integer", nullable: true),
-				IsCompany = table.Column<bool>(type: "boolean", nullable: true),
-				CompanyId = table.Column<int>(type: "integer", nullable: true),
-				PersonId = table.Column<int>(type: "integer", nullable: true),
-				UnitId = table.Column<int>(type: "integer", nullable: false),
-				CreationDate = table.Column<DateTime>(type: "timestamp without time zone", nullable: false),
-				ModifiedDate = table.Column<DateTime>(type: "timestamp without time zone", nullable: true),
-				LanguageId = table.Column<int>(type: "integer", nullable: true),
-				IsUnit = table.Column<bool>(type: "boolean", nullable: true)
-			},
-			constraints: table =>
-			{
-				table.PrimaryKey("auth.clients_pkey", x => x.Id);
-			});
-
-		migrationBuilder.CreateTable(
-			name: "auth.commun.buildings",
-			columns: table => new
-			{
-				Id = table.Column<int>(type: "integer", nullable: false)
-					.Annotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityByDefaultColumn),
-				UnitId = table.Column<int>(type: "integer", nullable: false),
-				IdAddress = table.Column<int>(type: "integer", nullable: false),
-				Name = table.Column<string>(type: "character varying(500)", unicode: false, maxLength: 500, nullable: true),
-				Description = table.Column<string>(type: "character varying(500)", unicode: false, maxLength: 500, nullable: true),
-				CF = table.Column<string>(type: "character varying(100)", unicode: false, maxLength: 100, nullable: true),
-				BuiltUpArea = table.Column<decimal>(type: "numeric(10,2)", nullable: false),
-				UsableArea = table.Column<decimal>(type: "numeric(10,2)", nullable: false),
-				RoomsNumber = table.Column<int>(type: "integer", nullable: true),
-				IsActive = table.Column<bool>(type: "boolean", nullable: true)
-			},
-			constraints: table =>
-			{
-				table.PrimaryKey("auth_commun_buildings_pkey", x => x.Id);
+				table.ForeignKey(
+					name: "auth.bankAccounts_CurrencyId_fkey",
+					column: x => x.CurrencyId,
+					principalTable: "auth.currency",
+					principalColumn: "Id");
 			});
 
 		migrationBuilder.CreateTable(
@@ -752,6 +737,108 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("auth.units_pkey", x => x.Id);
+				table.ForeignKey(
+					name: "auth.units_CompanyId_fkey",
+					column: x => x.CompanyId,
+					principalTable: "auth.companies",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "auth_units_LanguageId_fkey",
+					column: x => x.LanguageId,
+					principalTable: "auth.languages",
+					principalColumn: "Id");
+			});
+
+		migrationBuilder.CreateTable(
+			name: "auth.administrativeCounties",
+			columns: table => new
+			{
+				Id = table.Column<int>(type: "integer", nullable: false)
+					.Annotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityByDefaultColumn),
+				UnitId = table.Column<int>(type: "integer", nullable: true),
+				CountyCode = table.Column<int>(type: "integer", nullable: true),
+				County = table.Column<string>(type: "character varying(200)", unicode: false, maxLength: 200, nullable: true),
+				Settlement = table.Column<string>(type: "character varying(200)", unicode: false, maxLength: 200, nullable: true),
+				SettlementCode = table.Column<int>(type: "integer", nullable: true)
+			},
+			constraints: table =>
+			{
+				table.PrimaryKey("auth.administrativeCounties_pkey", x => x.Id);
+				table.ForeignKey(
+					name: "auth.administrativeCounties_UnitId_fkey",
+					column: x => x.UnitId,
+					principalTable: "auth.units",
+					principalColumn: "Id");
+			});
+
+		migrationBuilder.CreateTable(
+			name: "auth.apiCredentials",
+			columns: table => new
+			{
+				Id = table.Column<int>(type: "integer", nullable: false),
+				UnitId = table.Column<int>(type: "integer", nullable: false),
+				URLApi = table.Column<string>(type: "character varying(200)", unicode: false, maxLength: 200, nullable: true),
+				ClientId = table.Column<string>(type: "character varying(200)", unicode: false, maxLength: 200, nullable: true),
+				ClientPassword = table.Column<string>(type: "character varying(200)", unicode: false, maxLength: 200, nullable: true),
+				JsonSettings = table.Column<string>(type: "character varying(1000)", unicode: false, maxLength: 1000, nullable: true),
+				ApiTypeId = table.Column<int>(type: "integer", nullable: false),
+				LoginRequestTemplate = table.Column<string>(type: "text", nullable: true),
+				LoginResponseTemplate = table.Column<string>(type: "text", nullable: true),
+				Urllogin = table.Column<string>(type: "text", nullable: true),
+				ApiKey = table.Column<string>(type: "text", nullable: true),
+				IsEnabled = table.Column<bool>(type: "boolean", nullable: false),
+				BaseModuleId = table.Column<int>(type: "integer", nullable: true)
+			},
+			constraints: table =>
+			{
+				table.PrimaryKey("PK_AUTH.APICREDENTIALS", x => x.Id);
+				table.ForeignKey(
+					name: "FK_auth.apiCredentials_auth.baseModules_BaseModuleId",
+					column: x => x.BaseModuleId,
+					principalTable: "auth.baseModules",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "fk_apicredentials_apitypes",
+					column: x => x.ApiTypeId,
+					principalTable: "auth.apiTypes",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "FK_auth.apiCredentials_auth.units_UnitId",
+					column: x => x.UnitId,
+					principalTable: "auth.units",
+					principalColumn: "Id",
+					onDelete: ReferentialAction.Cascade);
+			});
+
+		migrationBuilder.CreateTable(
+			name: "auth.commun.buildings",
+			columns: table => new
+			{
+				Id = table.Column<int>(type: "integer", nullable: false)
+					.Annotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityByDefaultColumn),
+				UnitId = table.Column<int>(type: "integer", nullable: false),
+				IdAddress = table.Column<int>(type: "integer", nullable: false),
+				Name = table.Column<string>(type: "character varying(500)", unicode: false, maxLength: 500, nullable: true),
+				Description = table.Column<string>(type: "character varying(500)", unicode: false, maxLength: 500, nullable: true),
+				CF = table.Column<string>(type: "character varying(100)", unicode: false, maxLength: 100, nullable: true),
+				BuiltUpArea = table.Column<decimal>(type: "numeric(10,2)", nullable: false),
+				UsableArea = table.Column<decimal>(type: "numeric(10,2)", nullable: false),
+				RoomsNumber = table.Column<int>(type: "integer", nullable: true),
+				IsActive = table.Column<bool>(type: "boolean", nullable: true)
+			},
+			constraints: table =>
+			{
+				table.PrimaryKey("auth_commun_buildings_pkey", x => x.Id);
+				table.ForeignKey(
+					name: "commun_buildings_Address_fkey",
+					column: x => x.IdAddress,
+					principalTable: "auth.addresses",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "commun_buildings_UnitId_fkey",
+					column: x => x.UnitId,
+					principalTable: "auth.units",
+					principalColumn: "Id");
 			});
 
 		migrationBuilder.CreateTable(
@@ -767,6 +854,21 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("auth.companiesBankAccounts_pkey", x => x.Id);
+				table.ForeignKey(
+					name: "auth.companiesBankAccounts_BankAccountId_fkey",
+					column: x => x.BankAccountId,
+					principalTable: "auth.bankAccounts",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "auth.companiesBankAccounts_CompanyId_fkey",
+					column: x => x.CompanyId,
+					principalTable: "auth.companies",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "auth.companiesBankAccounts_UnitId_fkey",
+					column: x => x.UnitId,
+					principalTable: "auth.units",
+					principalColumn: "Id");
 			});
 
 		migrationBuilder.CreateTable(
@@ -783,6 +885,21 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("auth.companyLocations_pkey", x => x.Id);
+				table.ForeignKey(
+					name: "auth.Addresses_CompanyLocations_AddressId_fkey",
+					column: x => x.AddressId,
+					principalTable: "auth.addresses",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "auth.Companies_CompanyLocations_CompanyId_fkey",
+					column: x => x.CompanyId,
+					principalTable: "auth.companies",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "auth.Units_CompanyLocations_UnitId_fkey",
+					column: x => x.UnitId,
+					principalTable: "auth.units",
+					principalColumn: "Id");
 			});
 
 		migrationBuilder.CreateTable(
@@ -807,6 +924,17 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("PK_auth.consumables", x => x.Id);
+				table.ForeignKey(
+					name: "FK_auth.consumables_auth.companies_ProviderCompanyId",
+					column: x => x.ProviderCompanyId,
+					principalTable: "auth.companies",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "FK_auth.consumables_auth.units_UnitId",
+					column: x => x.UnitId,
+					principalTable: "auth.units",
+					principalColumn: "Id",
+					onDelete: ReferentialAction.Cascade);
 			});
 
 		migrationBuilder.CreateTable(
@@ -824,6 +952,11 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("auth.departments_pkey", x => x.Id);
+				table.ForeignKey(
+					name: "auth.departments_UnitId_fkey",
+					column: x => x.UnitId,
+					principalTable: "auth.units",
+					principalColumn: "Id");
 			});
 
 		migrationBuilder.CreateTable(
@@ -840,6 +973,17 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("PK_auth.dynamic_report", x => x.Id);
+				table.ForeignKey(
+					name: "FK_auth.dynamic_report_auth.dynamic_report_type_TypeId",
+					column: x => x.TypeId,
+					principalTable: "auth.dynamic_report_type",
+					principalColumn: "Id",
+					onDelete: ReferentialAction.Cascade);
+				table.ForeignKey(
+					name: "FK_auth.dynamic_report_auth.units_UnitId",
+					column: x => x.UnitId,
+					principalTable: "auth.units",
+					principalColumn: "Id");
 			});
 
 		migrationBuilder.CreateTable(
@@ -854,6 +998,12 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("PK_auth.groups", x => x.Id);
+				table.ForeignKey(
+					name: "FK_auth.groups_auth.units_UnitId",
+					column: x => x.UnitId,
+					principalTable: "auth.units",
+					principalColumn: "Id",
+					onDelete: ReferentialAction.Cascade);
 			});
 
 		migrationBuilder.CreateTable(
@@ -869,6 +1019,11 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("auth.inventoryTypes_pkey", x => x.Id);
+				table.ForeignKey(
+					name: "auth.units_inventoryTypes_fkey",
+					column: x => x.UnitId,
+					principalTable: "auth.units",
+					principalColumn: "Id");
 			});
 
 		migrationBuilder.CreateTable(
@@ -888,6 +1043,16 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("auth.modules_pkey", x => x.Id);
+				table.ForeignKey(
+					name: "FK_auth.modules_auth.baseModules_BaseModuleId",
+					column: x => x.BaseModuleId,
+					principalTable: "auth.baseModules",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "auth.modules_UnitId_fkey",
+					column: x => x.UnitId,
+					principalTable: "auth.units",
+					principalColumn: "Id");
 			});
 
 		migrationBuilder.CreateTable(
@@ -909,6 +1074,64 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("auth.persons_pkey", x => x.Id);
+				table.ForeignKey(
+					name: "auth.Persons_GenderId_fkey",
+					column: x => x.GenderId,
+					principalTable: "auth.genders",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "auth.Persons_PaperId_fkey",
+					column: x => x.PaperId,
+					principalTable: "auth.papers",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "auth.persons_UnitId_fkey",
+					column: x => x.UnitId,
+					principalTable: "auth.units",
+					principalColumn: "Id");
+			});
+
+		migrationBuilder.CreateTable(
+			name: "auth.clientsOLD",
+			columns: table => new
+			{
+				Id = table.Column<int>(type: "integer", nullable: false)
+					.Annotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityByDefaultColumn),
+				Name = table.Column<string>(type: "character varying(500)", unicode: false, maxLength: 500, nullable: true),
+				Description = table.Column<string>(type: "character varying(1500)", unicode: false, maxLength: 1500, nullable: true),
+				PaymentDays = table.Column<int>(type: "integer", nullable: true),
+				IsCompany = table.Column<bool>(type: "boolean", nullable: true),
+				CompanyId = table.Column<int>(type: "integer", nullable: true),
+				PersonId = table.Column<int>(type: "integer", nullable: true),
+				UnitId = table.Column<int>(type: "integer", nullable: false),
+				CreationDate = table.Column<DateTime>(type: "timestamp without time zone", nullable: false),
+				ModifiedDate = table.Column<DateTime>(type: "timestamp without time zone", nullable: true),
+				LanguageId = table.Column<int>(type: "integer", nullable: true),
+				IsUnit = table.Column<bool>(type: "boolean", nullable: true)
+			},
+			constraints: table =>
+			{
+				table.PrimaryKey("auth.clients_pkey", x => x.Id);
+				table.ForeignKey(
+					name: "FK_Client_Language",
+					column: x => x.LanguageId,
+					principalTable: "auth.languages",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "FK_Client_Company",
+					column: x => x.CompanyId,
+					principalTable: "auth.companies",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "FK_Client_Person",
+					column: x => x.PersonId,
+					principalTable: "auth.persons",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "FK_Client_Unit",
+					column: x => x.UnitId,
+					principalTable: "auth.units",
+					principalColumn: "Id");
 			});
 
 		migrationBuilder.CreateTable(
@@ -923,6 +1146,11 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("auth.functions_pkey", x => x.Id);
+				table.ForeignKey(
+					name: "auth.functions_UnitId_fkey",
+					column: x => x.UnitId,
+					principalTable: "auth.units",
+					principalColumn: "Id");
 			});
 
 		migrationBuilder.CreateTable(
@@ -937,6 +1165,11 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("auth_report_ReportType_pkey", x => x.Id);
+				table.ForeignKey(
+					name: "auth.report.ReportType_UnitId_fkey",
+					column: x => x.UnitId,
+					principalTable: "auth.units",
+					principalColumn: "Id");
 			});
 
 		migrationBuilder.CreateTable(
@@ -967,6 +1200,11 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("auth.unitConfigurations_pkey", x => x.Id);
+				table.ForeignKey(
+					name: "auth.UnitConfigurations_Unit_Fk",
+					column: x => x.UnitId,
+					principalTable: "auth.units",
+					principalColumn: "Id");
 			});
 
 		migrationBuilder.CreateTable(
@@ -981,6 +1219,12 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("PK_auth.unitExtraOptions", x => x.Id);
+				table.ForeignKey(
+					name: "FK_auth.unitExtraOptions_auth.units_UnitId",
+					column: x => x.UnitId,
+					principalTable: "auth.units",
+					principalColumn: "Id",
+					onDelete: ReferentialAction.Cascade);
 			});
 
 		migrationBuilder.CreateTable(
@@ -997,6 +1241,16 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("auth.inventories_pkey", x => x.Id);
+				table.ForeignKey(
+					name: "auth.Inventories_InventoryTypes_fkey",
+					column: x => x.TypeId,
+					principalTable: "auth.inventoryTypes",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "auth.units_inventories_fkey",
+					column: x => x.UnitId,
+					principalTable: "auth.units",
+					principalColumn: "Id");
 			});
 
 		migrationBuilder.CreateTable(
@@ -1013,6 +1267,16 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("auth.moduleTranslations_pkey", x => x.Id);
+				table.ForeignKey(
+					name: "auth.moduleTranslations_language_fkey",
+					column: x => x.LanguageId,
+					principalTable: "auth.languages",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "auth.moduleTranslations_module_fkey",
+					column: x => x.ModuleId,
+					principalTable: "auth.modules",
+					principalColumn: "Id");
 			});
 
 		migrationBuilder.CreateTable(
@@ -1028,6 +1292,21 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("auth.CompanyContactPerson_pkey", x => x.Id);
+				table.ForeignKey(
+					name: "auth.CompanyContactPerson_CompanyId_fkey",
+					column: x => x.CompanyId,
+					principalTable: "auth.companies",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "auth.CompanyContactPerson_PersonId_fkey",
+					column: x => x.PersonId,
+					principalTable: "auth.persons",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "auth.CompanyContactPerson_UnitId_fkey",
+					column: x => x.UnitId,
+					principalTable: "auth.units",
+					principalColumn: "Id");
 			});
 
 		migrationBuilder.CreateTable(
@@ -1052,6 +1331,16 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("PK_auth.NetopiaPaymentPayer", x => x.Id);
+				table.ForeignKey(
+					name: "FK_auth.NetopiaPaymentPayer_auth.NetopiaPayment_IdNetopiaPayme~",
+					column: x => x.IdNetopiaPayment,
+					principalTable: "auth.NetopiaPayment",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "FK_auth.NetopiaPaymentPayer_auth.persons_IdPerson",
+					column: x => x.IdPerson,
+					principalTable: "auth.persons",
+					principalColumn: "Id");
 			});
 
 		migrationBuilder.CreateTable(
@@ -1067,6 +1356,21 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("auth.personAddresses_pkey", x => x.Id);
+				table.ForeignKey(
+					name: "auth.Addresses_personAddresses_AddressId_fkey",
+					column: x => x.AddressId,
+					principalTable: "auth.addresses",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "auth.Units_personAddresses_UnitId_fkey",
+					column: x => x.UnitId,
+					principalTable: "auth.units",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "auth.persons_personAddresses_PersonId_fkey",
+					column: x => x.PersonId,
+					principalTable: "auth.persons",
+					principalColumn: "Id");
 			});
 
 		migrationBuilder.CreateTable(
@@ -1100,6 +1404,53 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("auth.users_pkey", x => x.Id);
+				table.ForeignKey(
+					name: "auth.users_PersonId_fkey",
+					column: x => x.PersonId,
+					principalTable: "auth.persons",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "auth.users_UnitId_fkey",
+					column: x => x.UnitId,
+					principalTable: "auth.units",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "auth.users_defaultDepartmentId_fkey",
+					column: x => x.DefaultDepartmentId,
+					principalTable: "auth.departments",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "auth.users_defaultPositionId_fkey",
+					column: x => x.DefaultPositionId,
+					principalTable: "auth.positions",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "auth_users_LanguageId_fkey",
+					column: x => x.LanguageId,
+					principalTable: "auth.languages",
+					principalColumn: "Id");
+			});
+
+		migrationBuilder.CreateTable(
+			name: "auth.changePasswordPendingRequests",
+			columns: table => new
+			{
+				Id = table.Column<int>(type: "integer", nullable: false)
+					.Annotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityByDefaultColumn),
+				UserId = table.Column<int>(type: "integer", nullable: false),
+				Key = table.Column<string>(type: "character varying(50)", unicode: false, maxLength: 50, nullable: true),
+				Code = table.Column<string>(type: "character varying(10)", unicode: false, maxLength: 10, nullable: true),
+				RequestDateTime = table.Column<DateTime>(type: "timestamp without time zone", nullable: false),
+				Attempts = table.Column<int>(type: "integer", nullable: false)
+			},
+			constraints: table =>
+			{
+				table.PrimaryKey("auth.changePasswordPendingRequests_pkey", x => x.Id);
+				table.ForeignKey(
+					name: "FK_ChangePasswordPendingRequests_User",
+					column: x => x.UserId,
+					principalTable: "auth.users",
+					principalColumn: "Id");
 			});
 
 		migrationBuilder.CreateTable(
@@ -1115,6 +1466,16 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("auth_report_Reports_pkey", x => x.Id);
+				table.ForeignKey(
+					name: "auth.report.Reports_IdReportType_fkey",
+					column: x => x.IdReportType,
+					principalTable: "auth.report.ReportType",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "auth.report.Reports_UnitId_fkey",
+					column: x => x.UnitId,
+					principalTable: "auth.units",
+					principalColumn: "Id");
 			});
 
 		migrationBuilder.CreateTable(
@@ -1132,6 +1493,21 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("auth.inventoryAdministrators_pkey", x => x.Id);
+				table.ForeignKey(
+					name: "auth.InventoryAdministrators_InventoryId_fkey",
+					column: x => x.InventoryId,
+					principalTable: "auth.inventories",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "auth.InventoryAdministrators_PersonId_fkey",
+					column: x => x.PersonId,
+					principalTable: "auth.persons",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "auth.units_inventoryAdministrators_fkey",
+					column: x => x.UnitId,
+					principalTable: "auth.units",
+					principalColumn: "Id");
 			});
 
 		migrationBuilder.CreateTable(
@@ -1149,6 +1525,23 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("PK_auth.moduleUrlTags", x => x.Id);
+				table.ForeignKey(
+					name: "FK_auth.moduleUrlTags_auth.modules_ModuleId",
+					column: x => x.ModuleId,
+					principalTable: "auth.modules",
+					principalColumn: "Id",
+					onDelete: ReferentialAction.Cascade);
+				table.ForeignKey(
+					name: "FK_auth.moduleUrlTags_auth.units_UnitId",
+					column: x => x.UnitId,
+					principalTable: "auth.units",
+					principalColumn: "Id",
+					onDelete: ReferentialAction.Cascade);
+				table.ForeignKey(
+					name: "FK_auth.moduleUrlTags_auth.users_UserId",
+					column: x => x.UserId,
+					principalTable: "auth.users",
+					principalColumn: "Id");
 			});
 
 		migrationBuilder.CreateTable(
@@ -1169,6 +1562,18 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("PK_auth.refreshTokens", x => x.Id);
+				table.ForeignKey(
+					name: "FK_auth.refreshTokens_auth.units_UnitId",
+					column: x => x.UnitId,
+					principalTable: "auth.units",
+					principalColumn: "Id",
+					onDelete: ReferentialAction.Cascade);
+				table.ForeignKey(
+					name: "FK_auth.refreshTokens_auth.users_UserId",
+					column: x => x.UserId,
+					principalTable: "auth.users",
+					principalColumn: "Id",
+					onDelete: ReferentialAction.Cascade);
 			});
 
 		migrationBuilder.CreateTable(
@@ -1187,6 +1592,12 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("PK_auth.storedJwts", x => x.Id);
+				table.ForeignKey(
+					name: "FK_auth.storedJwts_auth.users_UserId",
+					column: x => x.UserId,
+					principalTable: "auth.users",
+					principalColumn: "Id",
+					onDelete: ReferentialAction.Cascade);
 			});
 
 		migrationBuilder.CreateTable(
@@ -1202,6 +1613,21 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("auth.userAddresses_pkey", x => x.Id);
+				table.ForeignKey(
+					name: "auth.addresses_userAddresses_AddressId_fkey",
+					column: x => x.AddressId,
+					principalTable: "auth.addresses",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "auth.units_userAddresses_UnitId_fkey",
+					column: x => x.UnitId,
+					principalTable: "auth.units",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "auth.users_userAddresses_UserId_fkey",
+					column: x => x.UserId,
+					principalTable: "auth.users",
+					principalColumn: "Id");
 			});
 
 		migrationBuilder.CreateTable(
@@ -1217,6 +1643,21 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("auth.userDepartments_pkey", x => x.Id);
+				table.ForeignKey(
+					name: "auth.userDepartments_DepartmentId_fkey",
+					column: x => x.DepartmentId,
+					principalTable: "auth.departments",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "auth.userDepartments_UnitId_fkey",
+					column: x => x.UnitId,
+					principalTable: "auth.units",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "auth.userDepartments_UserId_fkey",
+					column: x => x.UserId,
+					principalTable: "auth.users",
+					principalColumn: "Id");
 			});
 
 		migrationBuilder.CreateTable(
@@ -1232,6 +1673,21 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("PK_auth.userGroups", x => x.Id);
+				table.ForeignKey(
+					name: "FK_auth.userGroups_auth.groups_GroupId",
+					column: x => x.GroupId,
+					principalTable: "auth.groups",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "FK_auth.userGroups_auth.units_UnitId",
+					column: x => x.UnitId,
+					principalTable: "auth.units",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "FK_auth.userGroups_auth.users_UserId",
+					column: x => x.UserId,
+					principalTable: "auth.users",
+					principalColumn: "Id");
 			});
 
 		migrationBuilder.CreateTable(
@@ -1247,6 +1703,21 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("auth.userModules_pkey", x => x.Id);
+				table.ForeignKey(
+					name: "auth.userModules_ModuleId_fkey",
+					column: x => x.ModuleId,
+					principalTable: "auth.modules",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "auth.userModules_UnitId_fkey",
+					column: x => x.UnitId,
+					principalTable: "auth.units",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "auth.userModules_UserId_fkey",
+					column: x => x.UserId,
+					principalTable: "auth.users",
+					principalColumn: "Id");
 			});
 
 		migrationBuilder.CreateTable(
@@ -1262,6 +1733,21 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("auth.userPositions_pkey", x => x.Id);
+				table.ForeignKey(
+					name: "auth.positions_userPositions_PositionId_fkey",
+					column: x => x.PositionId,
+					principalTable: "auth.positions",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "auth.units_userPositions_UnitId_fkey",
+					column: x => x.UnitId,
+					principalTable: "auth.units",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "auth.users_userPositions_UserId_fkey",
+					column: x => x.UserId,
+					principalTable: "auth.users",
+					principalColumn: "Id");
 			});
 
 		migrationBuilder.CreateTable(
@@ -1276,6 +1762,11 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("auth_report_ReportConnectionString_pkey", x => x.Id);
+				table.ForeignKey(
+					name: "auth.report.ReportConnectionString_UnitId_fkey",
+					column: x => x.IdReport,
+					principalTable: "auth.report.Reports",
+					principalColumn: "Id");
 			});
 
 		migrationBuilder.CreateTable(
@@ -1291,6 +1782,21 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("auth_report_ReportModules_pkey", x => x.Id);
+				table.ForeignKey(
+					name: "auth.report.ReportModules_IdModule_fkey",
+					column: x => x.IdModule,
+					principalTable: "auth.modules",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "auth.report.ReportModules_IdReport_fkey",
+					column: x => x.IdReport,
+					principalTable: "auth.report.Reports",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "auth.report.ReportModules_UnitId_fkey",
+					column: x => x.UnitId,
+					principalTable: "auth.units",
+					principalColumn: "Id");
 			});
 
 		migrationBuilder.CreateTable(
@@ -1307,6 +1813,26 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("auth_report_ReportUsers_pkey", x => x.Id);
+				table.ForeignKey(
+					name: "FK_auth.report.ReportUsers_auth.report.ReportPermissionsNomenc~",
+					column: x => x.PermissionId,
+					principalTable: "auth.report.ReportPermissionsNomenclature",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "auth.report.ReportUsers_IdReport_fkey",
+					column: x => x.IdReport,
+					principalTable: "auth.report.Reports",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "auth.report.ReportUsers_IdUser_fkey",
+					column: x => x.IdUser,
+					principalTable: "auth.users",
+					principalColumn: "Id");
+				table.ForeignKey(
+					name: "auth.report.ReportUsers_UnitId_fkey",
+					column: x => x.UnitId,
+					principalTable: "auth.units",
+					principalColumn: "Id");
 			});
 
 		migrationBuilder.CreateTable(
@@ -1322,6 +1848,24 @@ public partial class OpenIddictInit : Migration
 			constraints: table =>
 			{
 				table.PrimaryKey("PK_auth.report.ReportPermissions", x => x.Id);
+				table.ForeignKey(
+					name: "FK_auth.report.ReportPermissions_auth.report.ReportModules_IdR~",
+					column: x => x.IdReportModule,
+					principalTable: "auth.report.ReportModules",
+					principalColumn: "Id",
+					onDelete: ReferentialAction.Cascade);
+				table.ForeignKey(
+					name: "FK_auth.report.ReportPermissions_auth.report.ReportPermissions~",
+					column: x => x.IdPermisionNom,
+					principalTable: "auth.report.ReportPermissionsNomenclature",
+					principalColumn: "Id",
+					onDelete: ReferentialAction.Cascade);
+				table.ForeignKey(
+					name: "FK_auth.report.ReportPermissions_auth.report.ReportUsers_IdRep~",
+					column: x => x.IdReportUser,
+					principalTable: "auth.report.ReportUsers",
+					principalColumn: "Id",
+					onDelete: ReferentialAction.Cascade);
 			});
 
 		migrationBuilder.CreateIndex(
