@@ -22,6 +22,7 @@ public class SqlServerContextTests
         Assert.Contains("CREATE TABLE [DATABASECHANGELOG]", script);
         Assert.Contains("CREATE TABLE [auth.clients]", script);
         Assert.Contains("[RequestDateTime] datetime NOT NULL", script);
+        Assert.Contains("[Salt] varbinary(16) NULL", script);
         Assert.Contains("CREATE TABLE [AuthAuditLogs]", script);
         Assert.Contains("CREATE TABLE [OpenIddictTokens]", script);
         Assert.Contains("CONSTRAINT [PK_AuthRazorEmailTemplates] PRIMARY KEY ([LanguageId], [Name])", script);

@@ -1069,7 +1069,7 @@ public partial class PELVAVIOAuthenticatorMSSQLContext : DbContext, IAuthApplica
             entity.Property(e => e.ResetPasswordCode)
                 .HasMaxLength(200)
                 .IsUnicode(false);
-            entity.Property(e => e.Salt).HasMaxLength(1);
+            entity.Property(e => e.Salt).HasMaxLength(16);
             entity.Property(e => e.SecretKey2Fa)
                 .HasMaxLength(1000)
                 .IsUnicode(false)

@@ -14,6 +14,35 @@ namespace TalviLix.Models
         public static List<string> Insert(IAuthApplicationDbContext db)
         {
             List<string> ret = new List<string>();
+            // SQL Server refuses the explicit ids below in IDENTITY columns unless IDENTITY_INSERT is on for the table
+            // that a save writes, in the same session: one connection for the whole Insert, each save turns it on and off.
+            string identityTable = null;
+            void IdentityInsertOn(object sender, SavingChangesEventArgs e)
+            {
+                var entity = db.Instance.ChangeTracker.Entries().FirstOrDefault(x => x.State == EntityState.Added)?.Metadata;
+                var key = entity?.FindPrimaryKey()?.Properties;
+                if (key?.Count == 1 && key[0].ValueGenerated == ValueGenerated.OnAdd)
+                {
+                    identityTable = entity.GetTableName();
+                    db.Instance.Database.ExecuteSqlRaw("SET IDENTITY_INSERT [" + identityTable + "] ON");
+                }
+            }
+            void IdentityInsertOff(object sender, EventArgs e)
+            {
+                if (identityTable != null)
+                {
+                    db.Instance.Database.ExecuteSqlRaw("SET IDENTITY_INSERT [" + identityTable + "] OFF");
+                    identityTable = null;
+                }
+            }
+            bool sqlServer = db.Instance.Database.IsSqlServer();
+            if (sqlServer)
+            {
+                db.Instance.Database.OpenConnection();
+                db.Instance.SavingChanges += IdentityInsertOn;
+                db.Instance.SavedChanges += IdentityInsertOff;
+                db.Instance.SaveChangesFailed += IdentityInsertOff;
+            }
             try
             {
                 // Creare implicita PELVAVIOAdmin
@@ -110,6 +139,16 @@ namespace TalviLix.Models
             }
             catch (Exception)
             {
+            }
+            finally
+            {
+                if (sqlServer)
+                {
+                    db.Instance.SavingChanges -= IdentityInsertOn;
+                    db.Instance.SavedChanges -= IdentityInsertOff;
+                    db.Instance.SaveChangesFailed -= IdentityInsertOff;
+                    db.Instance.Database.CloseConnection();
+                }
             }
 
             return ret;

@@ -1388,7 +1388,7 @@ public partial class OpenIddictInit : Migration
 				EmailAddress = table.Column<string>(type: "character varying(200)", unicode: false, maxLength: 200, nullable: true),
 				IsActive = table.Column<bool>(type: "boolean", nullable: true),
 				LastActiondatetime = table.Column<DateTime>(type: "timestamp with time zone", nullable: true),
-				Salt = table.Column<byte[]>(type: "bytea", maxLength: 1, nullable: true),
+				Salt = table.Column<byte[]>(type: "bytea", maxLength: 16, nullable: true),
 				IsAdmin = table.Column<bool>(type: "boolean", nullable: true),
 				IsSuperAdmin = table.Column<bool>(type: "boolean", nullable: true),
 				Reset2FACode = table.Column<string>(type: "character varying(200)", unicode: false, maxLength: 200, nullable: true),
