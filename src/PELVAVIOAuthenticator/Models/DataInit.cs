@@ -20,8 +20,7 @@ namespace TalviLix.Models
             void IdentityInsertOn(object sender, SavingChangesEventArgs e)
             {
                 var entity = db.Instance.ChangeTracker.Entries().FirstOrDefault(x => x.State == EntityState.Added)?.Metadata;
-                var key = entity?.FindPrimaryKey()?.Properties;
-                if (key?.Count == 1 && key[0].ValueGenerated == ValueGenerated.OnAdd)
+                if (entity != null && IdentityKey(entity) != null)
                 {
                     identityTable = entity.GetTableName();
                     db.Instance.Database.ExecuteSqlRaw("SET IDENTITY_INSERT [" + identityTable + "] ON");
@@ -163,13 +162,20 @@ namespace TalviLix.Models
             }
             foreach (var entity in db.Instance.ChangeTracker.Entries().Select(e => e.Metadata).Distinct())
             {
-                var key = entity.FindPrimaryKey()?.Properties;
-                if (key?.Count == 1 && key[0].ValueGenerated == ValueGenerated.OnAdd)
+                var key = IdentityKey(entity);
+                if (key != null)
                 {
-                    string table = entity.GetTableName(), column = key[0].GetColumnName();
+                    string table = entity.GetTableName(), column = key.GetColumnName();
                     db.Instance.Database.ExecuteSqlRaw("SELECT setval(pg_get_serial_sequence('\"" + table + "\"', '" + column + "'), (SELECT MAX(\"" + column + "\") FROM \"" + table + "\"))");
                 }
             }
+        }
+
+        // The entity's single store-generated key (an identity column on PostgreSQL and SQL Server), or null.
+        private static IProperty IdentityKey(IEntityType entity)
+        {
+            var key = entity.FindPrimaryKey()?.Properties;
+            return key?.Count == 1 && key[0].ValueGenerated == ValueGenerated.OnAdd ? key[0] : null;
         }
 
         private static void InsertRazorTemplates(IAuthApplicationDbContext dbContext, List<string> ret)
