@@ -1,3 +1,6 @@
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Storage;
+using Npgsql;
 using TalviLix.Models;
 using TalviLix.Models.ContextGeneral;
 using TalviLix.Services;
@@ -33,6 +36,16 @@ public class DataInitTests
         Assert.NotNull(admin);
         Assert.Equal(1, admin.Id);
         Assert.NotEqual(AdminPassword, admin.Password);
+    }
+
+    [Fact]
+    public void AFailedSeedingThrows()
+    {
+        using var db = Pg.Context("talvilix_datainit_noschema");
+        db.Database.EnsureDeleted();
+        db.GetService<IRelationalDatabaseCreator>().Create();
+
+        Assert.Equal("42P01", Assert.Throws<PostgresException>(() => DataInit.Insert(db)).SqlState);
     }
 
     [Fact]

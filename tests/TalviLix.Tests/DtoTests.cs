@@ -88,17 +88,17 @@ public class DtoTests
     public void ReverseConstructorsAndMapsCarryTheDtoValues()
     {
         var user = new AuthUser(new FullUserDTO { Id = 3, UnitId = 2, UserName = "ana", EmailAddress = "a@b.c", isActive = false });
-        Assert.Equal((3, 2, 0, "ana", "a@b.c", true), (user.Id, user.UnitId, user.PersonId, user.UserName, user.EmailAddress, user.IsActive));
+        Assert.Equal((3, 2, (int?)null, "ana", "a@b.c", false), (user.Id, user.UnitId, user.PersonId, user.UserName, user.EmailAddress, user.IsActive));
 
         var department = new AuthDepartment(new DepartmentDTO { Id = 4, Name = "IT", Code = "I" });
-        Assert.Equal((4, 0, "IT", "I", "", 0), (department.Id, department.UnitId, department.Name, department.Code, department.EmailAddress, department.ParentId));
+        Assert.Equal((4, (int?)null, "IT", "I", "", (int?)null), (department.Id, department.UnitId, department.Name, department.Code, department.EmailAddress, department.ParentId));
         var group = new AuthGroup(new GroupDTO { Id = 5, Name = "G" });
         Assert.Equal((5, 0, "G"), (group.Id, group.UnitId, group.Name));
         var position = new AuthPosition(new PositionDTO { Id = 6, Position = "P" });
-        Assert.Equal((6, 0, "P"), (position.Id, position.UnitId, position.Position));
+        Assert.Equal((6, (int?)null, "P"), (position.Id, position.UnitId, position.Position));
 
         var module = new AuthModule(new ModuleDTO { Id = 7, Name = "M", DashboardIcon = "i.png", BaseModule = new BaseModuleDTO { Id = 4 }, WebOrderIndex = 2 });
-        Assert.Equal((7, 0, "M", "i.png", "", 4, 2), (module.Id, module.UnitId, module.Name, module.Icon, module.Url, module.BaseModuleId, module.WebOrderIndex));
+        Assert.Equal((7, (int?)null, "M", "i.png", "", 4, 2), (module.Id, module.UnitId, module.Name, module.Icon, module.Url, module.BaseModuleId, module.WebOrderIndex));
         Assert.Null(new AuthModule(new ModuleDTO { BaseModule = new BaseModuleDTO() }).BaseModuleId);
 
         var client = new AuthClientsOld(new ClientDTO { Id = 8, Name = null, UnitId = 2, IsCompany = null });

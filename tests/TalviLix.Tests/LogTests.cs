@@ -43,6 +43,7 @@ public class LogTests(MongoServer server)
         var a = Log("Information", "invoice sent", 10, 20, 30, "Ion Popescu", ActionLogType.INVOICE, ActionLogLocation.EFACTURA, "/invoices");
         var b = Log("Error", "export failed", 11, 21, 31, "Maria", ActionLogType.EXPORT, ActionLogLocation.ANAF, "/export");
         var old = Log("Error", "old", 12, 22, 32, "Old", ActionLogType.EXPORT, ActionLogLocation.ANAF, "/export", daysAgo: 5);
+        (a.Properties.UserName, b.Properties.UserName) = ("ion.popescu", "maria");
         var context = Context("log_filters", a, b, old);
 
         string[] Ids(LogFilter f) => context.GetLog(f).Select(l => l.Id).Order().ToArray();
@@ -56,6 +57,7 @@ public class LogTests(MongoServer server)
         Assert.Equal([a.Id, b.Id], Ids(new LogFilter { PayerIds = [30, 31] }));
         Assert.Equal([a.Id], Ids(new LogFilter { PeyerName = "Popescu" }));
         Assert.Equal([b.Id], Ids(new LogFilter { Message = "failed" }));
+        Assert.Equal([a.Id], Ids(new LogFilter { UserName = "popescu" }));
         Assert.Equal([old.Id], Ids(new LogFilter { StartDate = DateTime.Now.AddDays(-6), StopDate = DateTime.Now.AddDays(-4) }));
         Assert.Empty(Ids(new LogFilter { ObjectIds = [10], Lavels = ["Error"] }));
     }

@@ -138,6 +138,7 @@ namespace TalviLix.Models
             }
             catch (Exception)
             {
+                throw;
             }
             finally
             {

@@ -112,6 +112,7 @@ public class TalviLixMongoLOGContext
         Expression<Func<LogObject, bool>> eq6 = x => f.PayerIds.Count == 0;
         Expression<Func<LogObject, bool>> eq7 = x => f.PeyerName.Length == 0;
         Expression<Func<LogObject, bool>> eq8 = x => f.Message.Length == 0;
+        Expression<Func<LogObject, bool>> eq9 = x => f.UserName.Length == 0;
 
 
         var filter = Builders<LogObject>.Filter.And(
@@ -124,6 +125,7 @@ public class TalviLixMongoLOGContext
                 Builders<LogObject>.Filter.Or(Builders<LogObject>.Filter.In(x => x.Properties.PayerId, f.PayerIds), eq6),
                 Builders<LogObject>.Filter.Or(Builders<LogObject>.Filter.Regex("Properties.PayerName", new BsonRegularExpression(".*" + f.PeyerName + ".*")), eq7),
                 Builders<LogObject>.Filter.Or(Builders<LogObject>.Filter.Regex("Message", new BsonRegularExpression(".*" + f.Message + ".*")), eq8),
+                Builders<LogObject>.Filter.Or(Builders<LogObject>.Filter.Regex("Properties.UserName", new BsonRegularExpression(".*" + f.UserName + ".*")), eq9),
                 Builders<LogObject>.Filter.Gte(x => x.Date, f.StartDate),
                 Builders<LogObject>.Filter.Lt(x => x.Date, f.StopDate)
             );

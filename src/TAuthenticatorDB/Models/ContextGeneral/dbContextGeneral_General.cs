@@ -292,11 +292,11 @@ namespace TalviLix.Models.ContextGeneral
         public AuthDepartment(DepartmentDTO a)
         {
             Id = a.Id;
-            UnitId = a.UnitId ?? 0;
+            UnitId = a.UnitId;
             Name = a.Name ?? "";
             Code = a.Code ?? "";
             EmailAddress = a.EmailAddress ?? "";
-            ParentId = a.ParentId ?? 0;
+            ParentId = a.ParentId;
         }
 
         public int Id { get; set; }
@@ -540,7 +540,7 @@ namespace TalviLix.Models.ContextGeneral
         public AuthModule(ModuleDTO a)
         {
             Id = a.Id;
-            UnitId = a.UnitId ?? 0;
+            UnitId = a.UnitId;
             Name = a.Name ?? "";
             Icon = a.DashboardIcon ?? "";
             Url = a.Url ?? "";

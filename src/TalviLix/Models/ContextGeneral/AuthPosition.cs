@@ -21,7 +21,7 @@ public partial class AuthPosition
     public AuthPosition(PositionDTO a)
     {
         this.Id = a.Id;
-        this.UnitId = a.UnitId ?? 0;
+        this.UnitId = a.UnitId;
         this.Position = a.Position ?? "";
     }
 }

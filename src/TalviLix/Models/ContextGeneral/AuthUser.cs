@@ -91,13 +91,13 @@ public partial class AuthUser
     public AuthUser(FullUserDTO u)
     {
         this.Id = u.Id;
-        this.UnitId = u.UnitId ?? 0;
-        this.PersonId = u.PersonId ?? 0;
+        this.UnitId = u.UnitId;
+        this.PersonId = u.PersonId;
         this.SecretKey2Fa = u.SecretKey2Fa ?? "";
         this.NotRequiredtoUse2Fa = u.NotRequiredtoUse2Fa ?? false;
         this.UserName = u.UserName ?? "";
         this.EmailAddress = u.EmailAddress ?? "";
-        this.IsActive = u.isActive = true;
+        this.IsActive = u.isActive;
         this.EmailAddress = u.EmailAddress ?? "";
 
     }
