@@ -1,7 +1,0 @@
-using Microsoft.EntityFrameworkCore;
-
-namespace TalviLix.Models.ContextStartManager;
-
-public partial class StartManagerDbContext : DbContext
-{
-}
