@@ -7,8 +7,6 @@ using TalviLix.Models.ContextGeneral;
 
 namespace TalviLix.Migrations;
 
-[DbContext(typeof(PELVAVIOAuthenticatorPGSQLContext))]
-[Migration("20260316083608_OpenIddictInit")]
 public partial class OpenIddictInit : Migration
 {
 	protected override void Up(MigrationBuilder migrationBuilder)
