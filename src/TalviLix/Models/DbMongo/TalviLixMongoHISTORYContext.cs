@@ -75,14 +75,14 @@ namespace TalviLix.Models.DbMongo
         async Task CreateIndexAsync()
         {
             var connection = Instance.GetCollection<HistoryObject>(historyCollectionName);
-            var indexKeysDBid = Builders<HistoryObject>.IndexKeys.Ascending(_ => _.UserId);
+            var indexKeysUserId = Builders<HistoryObject>.IndexKeys.Ascending(_ => _.UserId);
             var indexKeysOldId = Builders<HistoryObject>.IndexKeys.Ascending(_ => _.OldId);
             var indexKeysActionHistoryObjectType = Builders<HistoryObject>.IndexKeys.Ascending(_ => _.ActionHistoryObjectType);
             var indexKeysActionHistoryType = Builders<HistoryObject>.IndexKeys.Ascending(_ => _.ActionHistoryType);
             var indexKeysCurrentPath = Builders<HistoryObject>.IndexKeys.Ascending(_ => _.CurrentPath);
             var indexKeysNewId = Builders<HistoryObject>.IndexKeys.Ascending(_ => _.NewId);
 
-            await connection.Indexes.CreateOneAsync(new CreateIndexModel<HistoryObject>(indexKeysDBid, null));
+            await connection.Indexes.CreateOneAsync(new CreateIndexModel<HistoryObject>(indexKeysUserId, null));
             await connection.Indexes.CreateOneAsync(new CreateIndexModel<HistoryObject>(indexKeysOldId, null));
             await connection.Indexes.CreateOneAsync(new CreateIndexModel<HistoryObject>(indexKeysActionHistoryObjectType, null));
             await connection.Indexes.CreateOneAsync(new CreateIndexModel<HistoryObject>(indexKeysActionHistoryType, null));
@@ -102,7 +102,6 @@ namespace TalviLix.Models.DbMongo
 
         public List<HistoryObject> GetHistorys(HistoryFilter f)
         {
-            var q = new List<HistoryObject>();
             var connection = Instance.GetCollection<HistoryObject>(historyCollectionName);
             if (f == null) { f = new HistoryFilter(); }
             if (f.StartDate == null) { f.StartDate = DateTime.Now.Date; }
@@ -129,10 +128,8 @@ namespace TalviLix.Models.DbMongo
         }
         public HistoryObject GetHistory(string bsonId)
         {
-            HistoryObject q = new HistoryObject();
             var connection = Instance.GetCollection<HistoryObject>(historyCollectionName);
-            q = connection.Find(x => x.Id == bsonId).ToList().FirstOrDefault() ?? new HistoryObject();
-            return q;
+            return connection.Find(x => x.Id == bsonId).ToList().FirstOrDefault() ?? new HistoryObject();
         }
     }
 

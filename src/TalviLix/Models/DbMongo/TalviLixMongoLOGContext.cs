@@ -65,20 +65,20 @@ public class TalviLixMongoLOGContext
 
     private async Task<bool> CollectionExistsAsync(string collectionName)
     {
-        BsonDocument filer = new BsonDocument("name", collectionName);
-        IAsyncCursor<BsonDocument> cursor = await Instance.ListCollectionsAsync(new ListCollectionsOptions { Filter = filer });
+        BsonDocument filter = new BsonDocument("name", collectionName);
+        IAsyncCursor<BsonDocument> cursor = await Instance.ListCollectionsAsync(new ListCollectionsOptions { Filter = filter });
         return await cursor.AnyAsync();
     }
 
     private async Task CreateIndexAsync()
     {
         IMongoCollection<LogObject> collection = Instance.GetCollection<LogObject>(logCollectionName);
-        IndexKeysDefinition<LogObject> hamsterIndexKeys = Builders<LogObject>.IndexKeys.Ascending(hamster => hamster.Level);
-        IndexKeysDefinition<LogObject> indexKeysObjectId = Builders<LogObject>.IndexKeys.Ascending(hamster => hamster.Properties!.ObjectId);
-        IndexKeysDefinition<LogObject> indexKeysPayerId = Builders<LogObject>.IndexKeys.Ascending(hamster => hamster.Properties!.PayerId);
-        IndexKeysDefinition<LogObject> indexKeysActionLogLocation = Builders<LogObject>.IndexKeys.Ascending(hamster => hamster.Properties!.ActionLogLocation);
-        IndexKeysDefinition<LogObject> indexKeysActionLogType = Builders<LogObject>.IndexKeys.Ascending(hamster => hamster.Properties!.ActionLogType);
-        await collection.Indexes.CreateOneAsync(new CreateIndexModel<LogObject>(hamsterIndexKeys));
+        IndexKeysDefinition<LogObject> indexKeysLevel = Builders<LogObject>.IndexKeys.Ascending(x => x.Level);
+        IndexKeysDefinition<LogObject> indexKeysObjectId = Builders<LogObject>.IndexKeys.Ascending(x => x.Properties!.ObjectId);
+        IndexKeysDefinition<LogObject> indexKeysPayerId = Builders<LogObject>.IndexKeys.Ascending(x => x.Properties!.PayerId);
+        IndexKeysDefinition<LogObject> indexKeysActionLogLocation = Builders<LogObject>.IndexKeys.Ascending(x => x.Properties!.ActionLogLocation);
+        IndexKeysDefinition<LogObject> indexKeysActionLogType = Builders<LogObject>.IndexKeys.Ascending(x => x.Properties!.ActionLogType);
+        await collection.Indexes.CreateOneAsync(new CreateIndexModel<LogObject>(indexKeysLevel));
         await collection.Indexes.CreateOneAsync(new CreateIndexModel<LogObject>(indexKeysObjectId));
         await collection.Indexes.CreateOneAsync(new CreateIndexModel<LogObject>(indexKeysPayerId));
         await collection.Indexes.CreateOneAsync(new CreateIndexModel<LogObject>(indexKeysActionLogLocation));
@@ -87,7 +87,6 @@ public class TalviLixMongoLOGContext
 
     public List<LogObject> GetLog(LogFilter f)
     {
-        var items = new List<LogObject>();
         var collection = Instance.GetCollection<LogObject>(logCollectionName);
         if (f == null) f = new LogFilter();
         if (f.StartDate == null) f.StartDate = DateTime.Now.Date;
@@ -131,8 +130,6 @@ public class TalviLixMongoLOGContext
             );
 
 
-        items = collection.Find(filter).ToList();
-
-        return items;
+        return collection.Find(filter).ToList();
     }
 }
