@@ -88,14 +88,11 @@ namespace TalviLix.Models
                     ret.Add("AuthDepartments " + obj.Id.ToString());
                 }
                 string pass = "CHANGE_ME_ADMIN_PASSWORD";
-                byte[] salt;
-                string hashedPassword;
-                salt = Services.HashingPassword.GenerateSalt();
-                hashedPassword = Services.HashingPassword.HashPassword(pass, salt);
-                byte[] salt2 = Convert.FromBase64String(Convert.ToBase64String(salt));
+                byte[] salt = Services.HashingPassword.GenerateSalt();
+                string hashedPassword = Services.HashingPassword.HashPassword(pass, salt);
                 if (!db.AuthUsers.Any(x => x.Id == 1))
                 {
-                    var obj = new AuthUser { Id = 1, UnitId = 1, PersonId = 1, IsActive = true, Salt = salt2, UserName = "PELVAVIOAdmin", Password = hashedPassword, EmailAddress = "office@vendor.example", IsSuperAdmin = true, IsAdmin = true };
+                    var obj = new AuthUser { Id = 1, UnitId = 1, PersonId = 1, IsActive = true, Salt = salt, UserName = "PELVAVIOAdmin", Password = hashedPassword, EmailAddress = "office@vendor.example", IsSuperAdmin = true, IsAdmin = true };
                     db.AuthUsers.Add(obj);
                     db.Instance.SaveChanges();
                     ret.Add("AuthUsers " + obj.Id.ToString());
@@ -135,10 +132,6 @@ namespace TalviLix.Models
                 InsertDynamicReportTypes(db, ret);
                 InsertRazorTemplates(db, ret);
                 AdvanceIdentities(db);
-            }
-            catch (Exception)
-            {
-                throw;
             }
             finally
             {

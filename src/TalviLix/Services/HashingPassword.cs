@@ -52,18 +52,16 @@ namespace TalviLix.Services
         }
         public static void AddPassword(AuthUser create)
         {
-            if (create != null && create != null)
+            if (create != null)
             {
                 if (create.Password?.Length > 0)
                 {
-                    string? _pwd = create.Password;
-                    byte[] _slt = GenerateSalt();
-                    string _strSlt = HashPassword(_pwd, _slt);
-                    byte[] byteSalt = Convert.FromBase64String(Convert.ToBase64String(_slt));
+                    byte[] salt = GenerateSalt();
+                    string hashedPassword = HashPassword(create.Password, salt);
 
                     create.IsActive = true;
-                    create.Salt = byteSalt;
-                    create.Password = _strSlt;
+                    create.Salt = salt;
+                    create.Password = hashedPassword;
                 }
             }
         }
@@ -74,7 +72,7 @@ namespace TalviLix.Services
                 var getUsers = GetUserQry().Where(x =>
                     (x.UserName == verify.UsernameOrEmail || x.EmailAddress == verify.UsernameOrEmail)
                     && x.Unit != null && x.Unit.Company != null
-                    && x.Unit.Company.Cif == verify.CIF).Select(x => x);
+                    && x.Unit.Company.Cif == verify.CIF);
                 var usersList = await getUsers.ToListAsync();
                 foreach (var user in usersList)
                 {
@@ -115,11 +113,11 @@ namespace TalviLix.Services
             }
 
             // Hash the password with the stored salt and convert both hashes to UTF-8 bytes
-            var passwordBytes = Encoding.UTF8.GetBytes(HashingPassword.HashPassword(password, storedSalt));
-            var saltBytes = Encoding.UTF8.GetBytes(storedPasswordHash);
+            var passwordHashBytes = Encoding.UTF8.GetBytes(HashPassword(password, storedSalt));
+            var storedPasswordHashBytes = Encoding.UTF8.GetBytes(storedPasswordHash);
 
             // Compare the computed hash with the stored password hash
-            return CryptographicOperations.FixedTimeEquals(passwordBytes, saltBytes);
+            return CryptographicOperations.FixedTimeEquals(passwordHashBytes, storedPasswordHashBytes);
 
         }
         public async Task<AuthUser?> FindUserByUsernameOrEmailAsync(string usernameOrEmail, string cif)
