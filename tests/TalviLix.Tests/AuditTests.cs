@@ -117,7 +117,17 @@ public class AuditTests
         db.AuthAddresses.Add(new AuthAddress { Street = "after" });
         db.SaveChanges();
 
-        Assert.Equal(["AuthUser", "AuthAddress"], db.AuthAuditLogs.OrderBy(r => r.Id).Select(r => r.EntityType).ToList());
-        Assert.Equal(["first"], db.AuthUsers.Select(u => u.UserName).ToList());
+        // The insert's own audit row can't be written: the insert is rolled back and stays to be saved.
+        db.Database.ExecuteSqlRaw("ALTER TABLE \"AuthAuditLogs\" RENAME TO \"AuthAuditLogsAway\"");
+        var second = new AuthUser { UserName = "second" };
+        db.AuthUsers.Add(second);
+        Assert.Throws<DbUpdateException>(() => db.SaveChanges());
+        db.Database.ExecuteSqlRaw("ALTER TABLE \"AuthAuditLogsAway\" RENAME TO \"AuthAuditLogs\"");
+        Assert.Equal(EntityState.Added, db.Entry(second).State);
+        db.SaveChanges();
+
+        Assert.Equal(["AuthUser", "AuthAddress", "AuthUser"], db.AuthAuditLogs.OrderBy(r => r.Id).Select(r => r.EntityType).ToList());
+        Assert.Equal(["first", "second"], db.AuthUsers.OrderBy(u => u.UserName).Select(u => u.UserName).ToList());
+        Assert.Equal(second.Id.ToString(), db.AuthAuditLogs.OrderBy(r => r.Id).Last().EntityId);
     }
 }

@@ -117,6 +117,7 @@ public sealed class AuditSaveChangesInterceptor : SaveChangesInterceptor
             catch
             {
                 state.OwnedTransaction?.Rollback();
+                RevertTracking(context, state);
                 throw;
             }
             finally { state.Reset(); }
@@ -152,6 +153,7 @@ public sealed class AuditSaveChangesInterceptor : SaveChangesInterceptor
                 {
                     await state.OwnedTransaction.RollbackAsync(CancellationToken.None);
                 }
+                RevertTracking(context, state);
                 throw;
             }
             finally { state.Reset(); }
@@ -182,11 +184,21 @@ public sealed class AuditSaveChangesInterceptor : SaveChangesInterceptor
             return;
         }
         state.OwnedTransaction?.Rollback();
+        RevertTracking(context, state);
+        state.Reset();
+    }
+
+    // The pending audit rows are not saved later; the inserts that the owned transaction rolled back are still to be saved.
+    private static void RevertTracking(DbContext context, State state)
+    {
         foreach (var row in state.Rows)
         {
             context.Entry(row).State = EntityState.Detached;
         }
-        state.Reset();
+        if (state.OwnedTransaction is not null)
+        {
+            state.Inserts.ForEach(entry => entry.State = EntityState.Added);
+        }
     }
 
     private static List<EntityEntry> Collect(DbContext context)
