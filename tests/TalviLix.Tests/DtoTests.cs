@@ -61,12 +61,15 @@ public class DtoTests
     {
         var baseModule = new AuthBaseModule { Id = 4, Name = "Assets" };
         baseModule.AuthBaseModulesTranslations.Add(new AuthBaseModulesTranslation { LanguageId = 3, Name = "Assets EN" });
-        var defaultModule = new AuthModule { Id = 1, UnitId = 1, BaseModuleId = 4 };
+        var defaultModule = new AuthModule { Id = 1, UnitId = 1, BaseModuleId = 4, BaseModule = baseModule };
+        defaultModule.AuthModuleTranslations.Add(new() { LanguageId = 3, Module = defaultModule, ModuleId = 1, Title = "Default", Description = "Default description" });
         var module = new AuthModule { Id = 2, UnitId = 7, BaseModuleId = 4, BaseModule = baseModule, Url = "/{A}/{ }/x" };
+        baseModule.AuthModules.Add(defaultModule);
+        baseModule.AuthModules.Add(module);
+        // A module's own translations, as UnitDTO hands them on.
         var translations = new List<AuthModuleTranslation>
         {
             new() { LanguageId = 3, Module = module, ModuleId = 2, Title = "Own title" },
-            new() { LanguageId = 3, Module = defaultModule, ModuleId = 1, Title = "Default", Description = "Default description" },
             new() { LanguageId = 1, Module = module, ModuleId = 2, Title = "Titlu", Description = "Descriere" }
         };
         var tags = new List<AuthModuleUrlTag> { new() { TagName = "A", TagValue = null }, new() { TagName = " ", TagValue = "blank" } };
@@ -74,7 +77,7 @@ public class DtoTests
         var english = new ModuleDTO(module, translations, 3, tags);
         Assert.Equal(("//{ }/x", "Own title", "Default description"), (english.Url, english.Title, english.Description));
         Assert.Equal(("Assets", "Assets EN"), (english.BaseModule.Name, english.BaseModule.Translation));
-        Assert.Equal(2, english.ModuleTranslations.Count);
+        Assert.Equal("Own title", english.ModuleTranslations.Single().Title);
 
         var romanian = new ModuleDTO(module, translations, 1);
         Assert.Equal(("Titlu", "Descriere", "/{A}/{ }/x"), (romanian.Title, romanian.Description, romanian.Url));
@@ -89,6 +92,7 @@ public class DtoTests
     {
         var user = new AuthUser(new FullUserDTO { Id = 3, UnitId = 2, UserName = "ana", EmailAddress = "a@b.c", isActive = false });
         Assert.Equal((3, 2, (int?)null, "ana", "a@b.c", false), (user.Id, user.UnitId, user.PersonId, user.UserName, user.EmailAddress, user.IsActive));
+        Assert.Null(new UserDTO(user).PersonId);
 
         var department = new AuthDepartment(new DepartmentDTO { Id = 4, Name = "IT", Code = "I" });
         Assert.Equal((4, (int?)null, "IT", "I", "", (int?)null), (department.Id, department.UnitId, department.Name, department.Code, department.EmailAddress, department.ParentId));

@@ -130,7 +130,7 @@ namespace TalviLix.Models.User
                 this.Description = moduleTranslation.Description;
             else
             {
-                var defaultModuleTranslation = moduleTranslations?.FirstOrDefault(x => x.LanguageId == languageId && x.Module?.UnitId == 1 && x.Module?.BaseModuleId == m?.BaseModuleId);
+                var defaultModuleTranslation = m?.BaseModule?.AuthModules.SelectMany(x => x.AuthModuleTranslations).FirstOrDefault(x => x.LanguageId == languageId && x.Module?.UnitId == 1 && x.Module?.BaseModuleId == m?.BaseModuleId);
                 this.Description = defaultModuleTranslation?.Description;
             }
             this.ModuleTranslations = moduleTranslations != null ? moduleTranslations.Where(x => languageId == null || x.LanguageId == languageId).Select(x => new ModuleTranslationDTO(x, x.Language)).ToList() : new List<ModuleTranslationDTO>();

@@ -60,7 +60,7 @@ namespace TalviLix.Models.User
             {
                 Id = u.Id;
                 UnitId = u.UnitId;
-                PersonId = u.PersonId ?? 0;
+                PersonId = u.PersonId;
                 DefaultDepartmentId = u.DefaultDepartmentId;
                 DefaultPositionId = u.DefaultPositionId;
                 SecretKey2Fa = u.SecretKey2Fa ?? "";
