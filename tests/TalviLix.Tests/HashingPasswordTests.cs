@@ -60,6 +60,18 @@ public class HashingPasswordTests : IDisposable
     }
 
     [Fact]
+    public async Task AUserWithoutPasswordDoesNotHideTheOneWithIt()
+    {
+        var companyId = _db.AuthUnits.Single().CompanyId;
+        _db.AuthUsers.Add(new AuthUser { Unit = new AuthUnit { Uniqueidentifier = "u2", CompanyId = companyId }, UserName = "ana" });
+        await _db.SaveChangesAsync();
+        var other = new AuthUser { Unit = new AuthUnit { Uniqueidentifier = "u3", CompanyId = companyId }, UserName = "ana", Password = "other" };
+        await _hashing.CreateUser(other);
+
+        Assert.Equal(other.Id, (await Login("ana", "other")).Id);
+    }
+
+    [Fact]
     public void VerifyPasswordChecksTheStoredHash()
     {
         var stored = _db.AuthUsers.Single();

@@ -67,39 +67,21 @@ namespace TalviLix.Services
         }
         public async Task<AuthUser?> UserVerifyUsernameOrEmail(AuthenticateRequestForDB verify)
         {
-            try
+            var getUsers = GetUserQry().Where(x =>
+                (x.UserName == verify.UsernameOrEmail || x.EmailAddress == verify.UsernameOrEmail)
+                && x.Unit != null && x.Unit.Company != null
+                && x.Unit.Company.Cif == verify.CIF);
+            var usersList = await getUsers.ToListAsync();
+            foreach (var user in usersList)
             {
-                var getUsers = GetUserQry().Where(x =>
-                    (x.UserName == verify.UsernameOrEmail || x.EmailAddress == verify.UsernameOrEmail)
-                    && x.Unit != null && x.Unit.Company != null
-                    && x.Unit.Company.Cif == verify.CIF);
-                var usersList = await getUsers.ToListAsync();
-                foreach (var user in usersList)
+                // Hash the entered password with the user's stored salt and compare it with the stored hash;
+                // a user without a stored hash or salt does not match, and the next one is checked
+                if (user != null && VerifyPassword(user, verify.Password))
                 {
-                    if (user != null)
-                    {
-                        // Retrieve the user's stored hashed password and salt from the database
-                        var userPasswordHash = user.Password;
-                        var userSaltBytes = user.Salt;
-
-                        // Hash the entered password using the retrieved salt
-                        var enteredPassword = verify.Password;
-                        var enteredPasswordHash = HashPassword(enteredPassword, userSaltBytes);
-
-                        // Compare the hashed password with the stored hash
-                        if (enteredPasswordHash == userPasswordHash)
-                        {
-                            return user;
-                        }
-                    }
+                    return user;
                 }
-                return null;
-
             }
-            catch (Exception)
-            {
-                return null;
-            }           
+            return null;
         }
         public bool VerifyPassword(AuthUser user, string password)
         {
